@@ -1,0 +1,256 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Drawing;
+
+namespace PoRoBaDLLPC
+{
+    public partial class Loader
+    {
+        /// <summary>
+        /// Returns the folder of the first module of this assembly, always ending in a backslash so
+        /// callers can append a file name directly.
+        /// </summary>
+        public static String getGameRootDirectory()
+        {
+            Assembly spa = Assembly.GetExecutingAssembly();
+
+            String modName = spa.GetModules()[0].FullyQualifiedName;
+            String path = Path.GetDirectoryName(modName);
+            // Without the trailing separator, concatenations like getGameRootDirectory()+fileName
+            // would merge the folder and file names.
+            if (!path.EndsWith("\\"))
+                path += "\\";
+
+            return path;
+        }
+        public static Bitmap loadPic(String filename, bool fullpath)
+        {
+            // When fullpath is false the file is looked up under Constants.imgPath instead of used
+            // as given.
+            if (fullpath)
+                return new Bitmap(filename);
+            else
+                return loadPic(filename, Constants.imgPath);
+        }
+
+        public static Bitmap loadPic(String filename)
+        {
+            return loadPic(filename, Constants.imgPath);
+        }
+
+        /// <summary>
+        /// Returns null instead of throwing when the bitmap cannot be created, so callers must
+        /// check for null.
+        /// </summary>
+        public static Bitmap loadPic(String filename, String path)
+        {
+            try {
+                return new Bitmap(Path.Combine(path, filename));
+            } catch (Exception e) {
+                Console.WriteLine(path + filename + " not found\n" + e.Message);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Appends ".pos" if missing and opens the file in the game root; returns false only if
+        /// opening fails.
+        /// </summary>
+        public static bool saveGame(Campaign campaign, String fileName) {
+            if (!fileName.EndsWith(".pos"))
+                fileName += ".pos";
+
+            Stream stream = null;
+            BinaryWriter writer = null;
+            try {
+                // OpenOrCreate does not truncate, so an existing longer file keeps its trailing
+                // bytes.
+                stream = File.Open(getGameRootDirectory()+fileName, FileMode.OpenOrCreate);
+            writer = new BinaryWriter(stream);
+            } catch {
+                return false;
+            } finally {
+                // Either reference may still be null here if File.Open threw, so the closes are
+                // wrapped in their own try.
+                try {
+                    writer.Close();
+                    stream.Close();
+                } catch {}
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Reads fields in a fixed order; any change to the write order must be mirrored here.
+        /// Returns null on any failure, including a version mismatch.
+        /// </summary>
+        public static Campaign loadCampaign(BinaryReader reader) {
+            try {
+
+                byte version = reader.ReadByte();
+                if (version != Constants.VERSION_NUMBER)
+                    throw new Exception("invalid version");
+                
+                Console.WriteLine("reading strings ...");
+                String name = reader.ReadString();
+                String longName = reader.ReadString();
+                String briefing = reader.ReadString();
+                
+                Console.WriteLine("reading heroes ...");
+                // Each count is a single byte, so a campaign holds at most 255 heroes, start
+                // actions or start characters.
+                Hero[] heroes = new Hero[reader.ReadByte()];
+                for (byte i = 0; i < heroes.Length; i++) {
+                    heroes[i] = loadHero(reader);
+                }
+
+                Console.WriteLine("reading startActions ...");
+                // load Startactions
+                Action []startActions = new Action[reader.ReadByte()];
+                for (byte i = 0; i < startActions.Length; i++) {
+                    startActions[i] = loadAction(reader);
+                }
+
+                Console.WriteLine("reading start-Charakters ...");
+                // load Startcharakters
+                Charakter[] startTeam = new Charakter[reader.ReadByte()];
+                for (byte i = 0; i < startTeam.Length; i++) {
+                    startTeam[i] = loadCharakter(reader);
+                }
+
+                Console.WriteLine("reading last two bytes ...");
+                // The boolean between team and charakterLeft is read only to advance the stream;
+                // its value is discarded.
+                byte team = reader.ReadByte();
+                reader.ReadBoolean();
+                byte charakterLeft = reader.ReadByte();	
+                
+                Console.WriteLine("constructing campaign ...");
+                return new Campaign(name, longName, briefing, heroes, startActions, startTeam, team, charakterLeft);
+            } catch (Exception e) {
+                Console.WriteLine("CampaignLoader: Bad things while loading happened:");
+                e.ToString();
+                Console.WriteLine(e.Message);
+                return null;
+            }
+        }
+
+        private static Hero loadHero(BinaryReader reader) {
+            return null;
+        }
+
+        /// <summary>
+        /// Each objective starts with a type byte and shared fields, followed by type-specific data
+        /// read inside the switch.
+        /// </summary>
+        private static Objective[] loadObjectives(BinaryReader reader) {
+            byte type, length = reader.ReadByte();
+            Objective[] o = new Objective[length];
+            String name, description;
+            Reward reward;
+            bool optional, testFinished;
+
+            for (int i = 0; i < length; i++) {
+                type = reader.ReadByte();
+                name = reader.ReadString();
+                description = reader.ReadString();
+                reward = loadReward(reader);
+                optional = reader.ReadBoolean();
+                testFinished = reader.ReadBoolean();
+                // An unknown type reads no extra bytes and leaves that array entry null.
+                switch (type) {
+                    case 0:
+                        // The two Int16 reads are evaluated left to right, so the first value is x
+                        // and the second y.
+                        o[i] = new CharakterObjective(name, description, reward, new Coordinate(reader.ReadInt16(), reader.ReadInt16()), optional, testFinished);
+                        break;
+                    case 1:
+                        o[i] = new KillTeamObjective(name, description, reward, reader.ReadByte(), optional, testFinished);
+                        break;
+                    case 2:
+                        // Coordinate comes before the byte, so the stream order is x, y, then the
+                        // extra byte.
+                        o[i] = new TileObjective(name, description, reward, new Coordinate(reader.ReadInt16(), reader.ReadInt16()), reader.ReadByte(), optional, testFinished);
+                        break;
+                    case 3:
+                        o[i] = new TimeObjective(name, description, reward, reader.ReadInt32(), optional, testFinished);
+                        break;
+                }
+            }
+
+            return o;
+        }
+        
+        
+        /// <summary>
+        /// Order is name, team, six short stats, six floats, walkCost, attackMod, two actions, four
+        /// tile picture ids and one detail picture id.
+        /// </summary>
+        private static Charakter loadCharakter(BinaryReader reader) {
+            String name = reader.ReadString();
+            byte team = reader.ReadByte();
+
+            short life = reader.ReadInt16();
+            short maxLife = reader.ReadInt16();
+            short moves = reader.ReadInt16();
+            short maxMoves = reader.ReadInt16();
+            short range = reader.ReadInt16();
+            short maxRange = reader.ReadInt16();
+            float[] p = new float[6];
+            p[0] = reader.ReadSingle();
+            p[1] = reader.ReadSingle();
+            p[2] = reader.ReadSingle();
+            p[3] = reader.ReadSingle();
+            p[4] = reader.ReadSingle();
+            p[5] = reader.ReadSingle();
+
+            float walkCost = reader.ReadSingle();
+            float attackMod = reader.ReadSingle();
+            
+            Action movement = loadAction(reader);
+            Action attack = loadAction(reader);
+
+            Bitmap[] pics = new Bitmap[4];
+            for (int i = 0; i < 4; i++)
+                pics[i] = DataExtractor.getTilePic(reader.ReadInt16());
+            
+            Bitmap detailPic = DataExtractor.getDetailPic(reader.ReadInt16());
+
+            return new Charakter(name, team, life, maxLife, moves, maxMoves, range, maxRange, p, walkCost, attackMod, movement, attack, pics, detailPic);
+        }
+
+        /// <summary>
+        /// Returns null for any type other than 0 or 1, without reading further bytes.
+        /// </summary>
+        private static TemporaryEffect loadTemporaryEffect(BinaryReader r) {
+            byte type = r.ReadByte();
+            TemporaryEffect t = null;
+            if (type == 0)
+                t = new TeRoundlyChanger(r.ReadString(), r.ReadString(), r.ReadByte(), r.ReadInt16(), r.ReadInt16());
+            else if (type == 1)
+                t = new TeStatChanger(r.ReadString(), r.ReadString(), r.ReadByte(), r.ReadBoolean(), r.ReadInt16(), r.ReadInt16(), r.ReadInt16(), r.ReadInt16(), r.ReadInt16(), r.ReadInt16(), r.ReadSingle(), r.ReadSingle());
+            return t;
+        }
+        
+        /// <summary>
+        /// Layout: type byte, count byte with that many characters, then count byte with that many
+        /// actions.
+        /// </summary>
+        private static Reward loadReward(BinaryReader reader) {
+             byte rType = reader.ReadByte();
+             int length = reader.ReadByte();
+             Charakter []extraTeam = new Charakter[length];
+             for (int i = 0; i < length; i++)
+                 extraTeam[i] = loadCharakter(reader);
+             // actions
+             length = reader.ReadByte();
+             Action []actions = new Action[length];
+             for (int i = 0; i < length; i++)
+                 actions[i] = loadAction(reader);
+             return new Reward(rType, extraTeam, actions);
+        }
+
+    }
+}
