@@ -281,6 +281,27 @@ namespace PoRoBaDLLPC
 			return reporter;
 		}
 
+		/// <summary>
+		/// The hit zone placed at target and turned to the direction from source to target
+		/// (the zone is stored facing up; the same tile counts as up).
+		/// </summary>
+		public Coordinate[] getHitCoords(Coordinate source, Coordinate target)
+		{
+			Coordinate[] hitCoords = new Coordinate[hitZone.Length];
+			sbyte dir = source.directionTo(target);
+			int x, y;
+			for(int i=0; i<hitZone.Length; i++)
+			{
+				x = hitZone[i].getX();
+				y = hitZone[i].getY();
+				if(dir == 1)		{ x = -hitZone[i].getY(); y = hitZone[i].getX(); }
+				else if(dir == 2)	{ x = -x; y = -y; }
+				else if(dir == 3)	{ x = hitZone[i].getY(); y = -hitZone[i].getX(); }
+				hitCoords[i] = new Coordinate(target.getX() + x, target.getY() + y);
+			}
+			return hitCoords;
+		}
+
 		public string getName()
 		{
 			return name;

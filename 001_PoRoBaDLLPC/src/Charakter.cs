@@ -11,7 +11,7 @@ namespace PoRoBaDLLPC
 	/// </summary>
 	public class Charakter
 	{
-		public enum CharDirection : byte {up = 0, right = 1, down = 2, left = 3};
+		public enum CharDirection : byte {up = 0, right = 1, down = 2, left = 3, none = 4};
 	
 		private string name;
 

@@ -28,6 +28,21 @@ namespace PoRoBaDLLPC
 		
         #region construction
 
+        public DetailArea(Tile tile, Bitmap backPic, int x, int y, int width, int height, Control parent)
+        {
+            Left=x;
+            Top=y;
+            Width=width;
+            Height=height;
+            Parent=parent;
+            backpic=createPic(backPic);
+            pic=backpic;
+            this.tile=tile;
+            sBtnChar=new StateButton("", new Point(2, 2), new Size(30, 30), null, false, this);
+            sBtnChar.Visible=false;
+            sBtnChar.Click+=new EventHandler(sBtnChar_Click);
+        }
+
         #region creation
         /// <summary>
         /// creates an empty pic

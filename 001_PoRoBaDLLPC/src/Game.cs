@@ -33,15 +33,11 @@ namespace PoRoBaDLLPC
             this.map=map;
             this.charakters=charakters;
             this.teams=teams;
-            p=new NuPainter(this, map, frm);
+            painter=new Painter(this, map, frm);
             gameIsRunning=false;
             worldTime=1;
         }
 
-        /// <summary>
-        /// The only painter assigned; the painter field is never set, so painter.showAction and
-        /// painter.Dispose would throw.
-        /// </summary>
         NuPainter p;
 
         /// <summary>
@@ -65,7 +61,7 @@ namespace PoRoBaDLLPC
                         {
                             // Presumably blocks until the human finishes the turn; the objective
                             // checks run right after it.
-                            p.letMove(currentCharakter);
+                            painter.letMove(currentCharakter);
                         }
                         else System.Console.WriteLine("Giving Control to an AI is not implemented yet!");
 						

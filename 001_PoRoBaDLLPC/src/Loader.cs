@@ -137,8 +137,168 @@ namespace PoRoBaDLLPC
             }
         }
 
+        /// <summary>
+        /// Reads one hero record (name, description, ability cap, base charakter, detail picture,
+        /// abilities, items). Hero holds nothing yet, so the values are read and dropped.
+        /// </summary>
         private static Hero loadHero(BinaryReader reader) {
-            return null;
+            reader.ReadString();
+            reader.ReadString();
+            reader.ReadByte();
+            loadCharakter(reader);
+            DataExtractor.getDetailPic(reader.ReadInt16());
+            // abilities: name, description, picture, range, recovery, duration, seeThru, farSee,
+            // then an action if unleashing and a charakter with its count if summoning
+            for (int i = reader.ReadByte(); i > 0; i--) {
+                reader.ReadString();
+                reader.ReadString();
+                reader.ReadInt16();
+                reader.ReadByte();
+                reader.ReadUInt16();
+                reader.ReadUInt16();
+                reader.ReadBoolean();
+                reader.ReadBoolean();
+                if (reader.ReadBoolean())
+                    loadAction(reader);
+                if (reader.ReadBoolean()) {
+                    loadCharakter(reader);
+                    reader.ReadByte();
+                }
+            }
+            // items: name, description, type, picture, then effect, amount and enhancables per virtue
+            for (int i = reader.ReadByte(); i > 0; i--) {
+                reader.ReadString();
+                reader.ReadString();
+                reader.ReadByte();
+                reader.ReadInt16();
+                for (int v = reader.ReadByte(); v > 0; v--) {
+                    reader.ReadByte();
+                    reader.ReadInt16();
+                    reader.ReadByte();
+                }
+            }
+            return new Hero();
+        }
+
+        /// <summary>
+        /// Layout: name, description, costs, range, the two ignore flags, hit zone, hit flags,
+        /// attack points, then damages (blunt, sharp, elemental, magic), healing and a temporary
+        /// effect, each behind its own flag. The game action holds one attack type, so the last
+        /// damage type with a maximum above 0 is taken.
+        /// </summary>
+        private static Action loadAction(BinaryReader reader) {
+            String name = reader.ReadString();
+            String description = reader.ReadString();
+            short apCost = reader.ReadInt16();
+            short spCost = reader.ReadInt16();
+            byte range = reader.ReadByte();
+            bool ignoresCharakters = reader.ReadBoolean();
+            bool ignoresLandscape = reader.ReadBoolean();
+            Coordinate[] hitZone = new Coordinate[reader.ReadByte()];
+            for (int i = 0; i < hitZone.Length; i++)
+                hitZone[i] = new Coordinate(reader.ReadInt16(), reader.ReadInt16());
+            bool hitsEnemies = reader.ReadBoolean();
+            bool hitsTeamMates = reader.ReadBoolean();
+            Action a = new Action(name, description, apCost, spCost, range, ignoresCharakters, ignoresLandscape, hitZone, hitsEnemies, hitsTeamMates, reader.ReadInt16());
+            if (reader.ReadBoolean()) {
+                enmActionTypes[] types = { enmActionTypes.blunt, enmActionTypes.sharp, enmActionTypes.elemental, enmActionTypes.magic };
+                for (int i = 0; i < types.Length; i++) {
+                    ushort min = reader.ReadUInt16();
+                    ushort max = reader.ReadUInt16();
+                    if (max > 0)
+                        a.setAttack(types[i], min, max);
+                }
+            }
+            if (reader.ReadBoolean())
+                a.setHealing(reader.ReadInt16(), reader.ReadInt16(), reader.ReadInt16(), reader.ReadInt16());
+            if (reader.ReadBoolean()) {
+                enmActionTypes type = (enmActionTypes)reader.ReadByte();
+                a.setTemporaryEffect(type, loadTemporaryEffect(reader));
+            }
+            return a;
+        }
+
+        /// <summary>
+        /// Reads one map record: texts, tile types, size, the tiles row by row, start points,
+        /// optional charakter counts, the four teams' objectives and the fog-of-war flag. Places
+        /// every charakter with its team; map events have no game class and are read and dropped.
+        /// </summary>
+        public static Map loadMap(BinaryReader reader) {
+            String name = reader.ReadString();
+            String briefing = reader.ReadString();
+            String debriefing = reader.ReadString();
+            TileType[] tileTypes = new TileType[reader.ReadInt16()];
+            for (int i = 0; i < tileTypes.Length; i++)
+                tileTypes[i] = new TileType(reader.ReadString(), reader.ReadInt16(), reader.ReadInt16(), reader.ReadInt16(), Color.FromArgb(reader.ReadInt32()));
+            int width = reader.ReadInt16();
+            int height = reader.ReadInt16();
+            Tile[,] tiles = new Tile[width, height];
+            for (int y = 0; y < height; y++) {
+                for (int x = 0; x < width; x++) {
+                    short tileTypeID = reader.ReadInt16();
+                    Bitmap pic = DataExtractor.getTilePic(reader.ReadInt16());
+                    GraphicObject graphicObject = null;
+                    if (reader.ReadBoolean())
+                        graphicObject = new GraphicObject(DataExtractor.getTilePic(reader.ReadInt16()));
+                    tiles[x, y] = new Tile(tileTypeID, pic, graphicObject);
+                    if (reader.ReadBoolean()) {
+                        tiles[x, y].charakter = loadCharakter(reader);
+                        tiles[x, y].charakter.setTeamPermanently(reader.ReadByte());
+                    }
+                    if (reader.ReadBoolean())
+                        loadMapEvent(reader);
+                }
+            }
+            Coordinate[] starts = new Coordinate[4];
+            for (int i = 0; i < 4; i++)
+                starts[i] = new Coordinate(reader.ReadInt16(), reader.ReadInt16());
+            byte[] optionalCharaktersCount = reader.ReadBytes(4);
+            Objective[][] objectives = new Objective[4][];
+            for (int i = 0; i < 4; i++)
+                objectives[i] = loadObjectives(reader);
+            bool hasFogOfWar = reader.ReadBoolean();
+
+            Map map = new Map(name, briefing, debriefing, tiles, tileTypes, starts, optionalCharaktersCount, objectives[0], objectives[1], objectives[2], objectives[3]);
+            // placed after all charakters stand on the map, because sight stops at charakters
+            for (int y = 0; y < height; y++)
+                for (int x = 0; x < width; x++)
+                    if (tiles[x, y].charakter != null)
+                        tiles[x, y].charakter.place(map, new Coordinate(x, y));
+            if (!hasFogOfWar)
+                map.disableFogOfWar();
+            return map;
+        }
+
+        /// <summary>
+        /// Reads one map event in the layout the editor writes: description, hidden, picture, then
+        /// either the shown area or an action or charakter with the timing after it.
+        /// </summary>
+        private static void loadMapEvent(BinaryReader reader) {
+            reader.ReadString();
+            reader.ReadBoolean();
+            reader.ReadInt16();
+            if (reader.ReadBoolean()) {
+                reader.ReadByte();
+                reader.ReadBoolean();
+                reader.ReadBoolean();
+                return;
+            }
+            if (reader.ReadBoolean()) {
+                loadAction(reader);
+                reader.ReadByte();
+            } else {
+                loadCharakter(reader);
+                reader.ReadByte();
+            }
+            reader.ReadInt16();
+            reader.ReadUInt16();
+            reader.ReadBoolean();
+            if (reader.ReadBoolean())
+                reader.ReadBoolean();
+            else {
+                reader.ReadUInt16();
+                reader.ReadInt32();
+            }
         }
 
         /// <summary>

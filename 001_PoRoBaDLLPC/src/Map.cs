@@ -119,6 +119,30 @@ namespace PoRoBaDLLPC
             tiles[x, y].visited[team] = true;
         }
 
+        /// <summary>
+        /// counts every valid coordinate as seen once more by team; seen tiles are also visited.
+        /// </summary>
+        public void setSeen(ArrayList coords, byte team) {
+            foreach (Coordinate c in coords)
+                setSeen(c.getX(), c.getY(), team);
+        }
+
+        public void setSeen(int x, int y, byte team) {
+            if (!checkValidCoordinate(x, y))
+                return;
+            tiles[x, y].seen[team]++;
+            tiles[x, y].visited[team] = true;
+        }
+
+        /// <summary>
+        /// takes back one sight of team on every valid coordinate; visited stays.
+        /// </summary>
+        public void setUnseen(ArrayList coords, byte team) {
+            foreach (Coordinate c in coords)
+                if (checkValidCoordinate(c) && tiles[c.getX(), c.getY()].seen[team] > 0)
+                    tiles[c.getX(), c.getY()].seen[team]--;
+        }
+
         public void disableFogOfWar() {
             for (byte team = 0; team < 4; team++) {
                 for (int y = 0; y < tiles.GetLength(1); y++) {

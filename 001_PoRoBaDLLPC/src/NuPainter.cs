@@ -310,25 +310,25 @@ namespace PoRoBaDLLPC{
 				if(newX < dragCharDirStartX - 5){
 					dragging = draggingType.CharDirection;
 					if(activeCharakter.getDirection() != Charakter.CharDirection.left){
-						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.nowhere);
+						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.left);
 					}
 				} else if(newX > dragCharDirStartX + 5){
 					dragging = draggingType.CharDirection;
 					if(activeCharakter.getDirection() != Charakter.CharDirection.right){
-						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.nowhere);
+						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.right);
 					}
 				} if(newY < dragCharDirStartY - 5){
 					dragging = draggingType.CharDirection;
 					if((byte)activeCharakter.getDirection() != (byte)Charakter.CharDirection.up){
-						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.nowhere);
+						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.up);
 					}
 				} else if(newY > dragCharDirStartY + 5){
 					dragging = draggingType.CharDirection;
 					if(activeCharakter.getDirection() != Charakter.CharDirection.down){
-						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.nowhere);
+						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.down);
 					}
 				}

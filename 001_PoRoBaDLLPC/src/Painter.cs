@@ -69,6 +69,28 @@ namespace PoRoBaDLLPC
 
 		#region Konstruktoren und public Funktionen
 
+		public Painter(Game game, Map map, Control parent)
+		{
+			InitializeComponent();
+			this.game = game;
+			this.map = map;
+			ia = Constants.ia;
+			offScreenPic = new Bitmap(Width, Height);
+			font = new Font(FontFamily.GenericSansSerif, 6.5F, FontStyle.Regular);
+			whitePen = new Pen(Color.White);
+			blackPen = new Pen(Color.Black);
+			unvisitedPic = SkinLoader.getPic(enmSkinElement.black);
+			greyPic = SkinLoader.getPic(enmSkinElement.visited);
+			direction = loadDirectionPics();
+			btnState = NuStateButton.BtnState.none;
+			iface = new NuInterface(SkinLoader.getPic(enmSkinElement.InterfaceBackground), 0, 240, 240, 80, this);
+			sBtnMenu = new StateButton("", new Point(200, 0), new Size(40, 40), new Bitmap[] { SkinLoader.getPic(enmSkinElement.btnMenu) }, false, this);
+			sBtnMenu.MouseUp += new MouseEventHandler(sBtnMenu_Click);
+			menu = new Menu(0, 0, 240, 240, null, this);
+			detailView = new DetailView(0, 0, 240, 320, 100, null, this);
+			Parent = parent;
+		}
+
 		public void setBtnState(NuStateButton.BtnState state) { btnState = state; }
 		/// <summary>
 		/// This always returns tile (1,1), not the tile in detail.
@@ -307,6 +329,27 @@ namespace PoRoBaDLLPC
 		#region Graphic Stuff
 		protected override void OnPaint(PaintEventArgs paintg)
 		{
+			paintg.Graphics.DrawImage(offScreenPic, 0, 0);
+		}
+
+		/// <summary>
+		/// Pressing on the active unit starts turning it; pressing anywhere else starts a map drag,
+		/// remembering the view origin so a plain click can be told apart on release.
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if(activeCharakter != null && getCoordinate(e.X, e.Y).equals(activeCharakter.getPosition()))
+			{
+				dragging = draggingType.InitializeCharDragging;
+				dragCharDirStartX = e.X;
+				dragCharDirStartY = e.Y;
+			}
+			else
+			{
+				dragging = draggingType.InitializeDragging;
+				dragStartULeft.setXY(uL.getX(), uL.getY());
+				mouseDown.setXY(e.X, e.Y);
+			}
 		}
 
 		private Coordinate getCoordinate(int x, int y)

@@ -1,5 +1,4 @@
 using System;
-using PoRoBaDLL;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;

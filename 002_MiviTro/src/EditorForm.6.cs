@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PoRoBaDLLPC;
-using PoRoBaDLLPC.MapEvents;
 #endregion usings
 
 namespace MiviTro

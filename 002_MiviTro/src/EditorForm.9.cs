@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using PoRoBa.Logic.Library;
 using System.Collections;
-using PoRoBa.Logic.Action;
 
 namespace MiviTro
 {

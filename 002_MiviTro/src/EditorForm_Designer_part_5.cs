@@ -1,10 +1,5 @@
 using System.Windows.Forms;
-using BITCommonNS;
-using BITInterpreterNS;
 using System.Drawing;
-using McgInterPreter;
-using McgCommon.Common;
-using RMessagesIDsNS;
 using PoRoBaDLLPC;
 
 namespace MiviTro

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Text;
-using FennoMexDLL;
 
 namespace MiviTro
 {
