@@ -1,0 +1,10 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace MiviTro {
+    public class PicBuffer {
+    }
+}
