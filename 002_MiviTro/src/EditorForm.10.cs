@@ -132,12 +132,10 @@ namespace MiviTro{
                 // exactly the colour the game will show. The round trip drops the low bits of each
                 // channel, so the result can differ from what was picked.
                 Color c = GAPIcolorSaver.rawToColor(GAPIcolorSaver.colorToRaw(tileTypeColorChooser.Color)); //do not unite both; mind the 16bit color!
-                if(!c.Equals(butChangeTileTypeColor.BackColor)){
-                    changedTileType = 1;
-                }
                 btnSkinTextColor.BackColor=c;
                 skinMediumFont.ForeColor = c;
                 skinSmallFont.ForeColor = c;
+                skinBigFont.ForeColor = c;
             }            
         }
         private void skinMiniButtonPressed_Click(object sender, EventArgs e) {

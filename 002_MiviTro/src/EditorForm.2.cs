@@ -13,7 +13,7 @@ namespace MiviTro
 			currentlyAssignedTempEffect = null;
 			// The grid size is parsed from a designer control's text, so this must follow
 			// InitializeComponent; non-numeric text makes Int16.Parse throw here.
-			tiles = new TileSaver[Int16.Parse(mapsHTilesCount.Text), Int16.Parse(mapsHTilesCount.Text)];
+			tiles = new TileSaver[Int16.Parse(mapsHTilesCount.Text), Int16.Parse(mapsVTilesCount.Text)];
 			// Every cell gets its own TileSaver so that later code never finds a null tile.
 			for(int i=0; i<tiles.GetLength(1); i++)
 			{

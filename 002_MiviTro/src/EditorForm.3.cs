@@ -668,11 +668,13 @@ namespace MiviTro {
 			// 
 			this.menuPointNewLibrary.Index = 0;
 			this.menuPointNewLibrary.Text = "New Library";
+			this.menuPointNewLibrary.Click += new System.EventHandler(this.menuPointNewLibrary_Click);
 			// 
 			// menuPointAddLibrary
 			// 
 			this.menuPointAddLibrary.Index = 1;
 			this.menuPointAddLibrary.Text = "Add Library";
+			this.menuPointAddLibrary.Click += new System.EventHandler(this.menuPointAddLibrary_Click);
 			// 
 			// menuPointLoadLibrary
 			// 

@@ -80,6 +80,36 @@ namespace MiviTro
 			}
 		}
 
+		private void menuPointNewLibrary_Click(object sender, System.EventArgs e)
+		{
+			library = new Library();
+			loadedLibraryPath = null;
+			refreshLists();
+		}
+
+		private void menuPointAddLibrary_Click(object sender, System.EventArgs e)
+		{
+			if (loadLibraryDialog.ShowDialog() == DialogResult.OK) {
+				System.IO.Stream toLoad = loadLibraryDialog.OpenFile();
+				IFormatter formatter = new BinaryFormatter();
+				Library added = (Library) formatter.Deserialize(toLoad);
+				toLoad.Close();
+				library.actions.AddRange(added.actions);
+				library.tempEffex.AddRange(added.tempEffex);
+				library.tileTypes.AddRange(added.tileTypes);
+				library.graphicObjects.AddRange(added.graphicObjects);
+				library.decoLivings.AddRange(added.decoLivings);
+				library.mapEvents.AddRange(added.mapEvents);
+				library.charakters.AddRange(added.charakters);
+				library.heroAbilities.AddRange(added.heroAbilities);
+				library.heroes.AddRange(added.heroes);
+				library.heroItems.AddRange(added.heroItems);
+				library.maps.AddRange(added.maps);
+				library.campaigns.AddRange(added.campaigns);
+				refreshLists();
+			}
+		}
+
 		private void menuItem2_Click(object sender, System.EventArgs e)
 		{
 			this.refreshLists();

@@ -465,6 +465,26 @@ namespace MiviTro
 			campaignsAssignedMaps.Items.RemoveAt(campaignsAssignedMaps.SelectedIndex);
 			changedCampaign = 1;
 		}
+		private void butCampaignsMoveMapUp_Click(object sender, System.EventArgs e)
+		{
+			int i = campaignsAssignedMaps.SelectedIndex;
+			if(i < 1) return;
+			object map = campaignsAssignedMaps.Items[i];
+			campaignsAssignedMaps.Items.RemoveAt(i);
+			campaignsAssignedMaps.Items.Insert(i - 1, map);
+			campaignsAssignedMaps.SelectedIndex = i - 1;
+			changedCampaign = 1;
+		}
+		private void butCampaignsMoveMapDown_Click(object sender, System.EventArgs e)
+		{
+			int i = campaignsAssignedMaps.SelectedIndex;
+			if(i < 0 || i >= campaignsAssignedMaps.Items.Count - 1) return;
+			object map = campaignsAssignedMaps.Items[i];
+			campaignsAssignedMaps.Items.RemoveAt(i);
+			campaignsAssignedMaps.Items.Insert(i + 1, map);
+			campaignsAssignedMaps.SelectedIndex = i + 1;
+			changedCampaign = 1;
+		}
 		private void mapsListBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 

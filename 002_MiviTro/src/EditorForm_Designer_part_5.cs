@@ -690,6 +690,7 @@ namespace MiviTro
 			this.butCampaignsMoveMapUp.Size = new System.Drawing.Size(24, 80);
 			this.butCampaignsMoveMapUp.TabIndex = 76;
 			this.butCampaignsMoveMapUp.Text = "A";
+			this.butCampaignsMoveMapUp.Click += new System.EventHandler(this.butCampaignsMoveMapUp_Click);
 			// 
 			// butCampaignsMoveMapDown
 			// 
@@ -698,6 +699,7 @@ namespace MiviTro
 			this.butCampaignsMoveMapDown.Size = new System.Drawing.Size(24, 80);
 			this.butCampaignsMoveMapDown.TabIndex = 77;
 			this.butCampaignsMoveMapDown.Text = "V";
+			this.butCampaignsMoveMapDown.Click += new System.EventHandler(this.butCampaignsMoveMapDown_Click);
 			// 
 			// butCampaignsRemoveMap
 			// 
