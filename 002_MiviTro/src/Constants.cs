@@ -1,9 +1,3 @@
-using System;
-using System.Collections;
-using System.Drawing;
-using System.IO;
-using System.Windows.Forms;
-
 namespace MiviTro {
     public class Constants : PoRoBaDLLPC.Constants {
         public static short TILE_SIZE = 20;

@@ -1,9 +1,3 @@
-using System;
-using System.Collections;
-using System.Drawing;
-using System.IO;
-using System.Windows.Forms;
-
 namespace MiviTro {
     public enum Resistency : byte { noDefence = 0, sensitive = 1, normal = 2, strong = 3, immune = 4 }
     public enum HeroItemType : byte { armor, shield, weapon, helmet }

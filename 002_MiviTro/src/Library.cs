@@ -1,8 +1,5 @@
 using System;
 using System.Collections;
-using System.Drawing;
-using System.IO;
-using System.Windows.Forms;
 
 namespace MiviTro {
     [Serializable]
