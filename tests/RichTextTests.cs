@@ -29,7 +29,7 @@ public class RichTextTests {
         text.colors.Add(new GAPIcolorSaver(new Color[] { blue }));
         text.images.Add(new GAPIimageSaver(8, 8, new string[] { picture }));
         // no font at all, and tags past their lists: painted without throwing
-        text.taggedText = "<fnt|3><col|7><rig|9>HHHH <flo|0> <col|1>MMMM";
+        text.taggedText = "<fnt|3><col|7><rig|99999999999>HHHH <flo|0> <col|1>MMMM";
         Bitmap canvas = new Bitmap(200, 40);
         using (Graphics g = Graphics.FromImage(canvas)) {
             g.Clear(Color.White);

@@ -60,7 +60,8 @@ namespace MiviTro {
             };
             foreach (Match m in piece.Matches(taggedText.Replace("\r", ""))) {
                 string kind = m.Groups[1].Value;
-                int n = kind == "" ? 0 : int.Parse(m.Groups[2].Value);
+                int n;
+                if (!int.TryParse(m.Groups[2].Value, out n)) n = int.MaxValue;
                 if (kind == "col") {
                     if (n < colors.Count) color = ((GAPIcolorSaver)colors[n]).getColor();
                 } else if (kind == "fnt") {
