@@ -1,10 +1,7 @@
-using System;
-using System.Collections;
-using System.Drawing;
-using System.IO;
-using System.Windows.Forms;
-
 namespace MiviTro {
-    public class PicBuffer {
-    }
+
+	//TilePicShower holds one of these as its "simple PIC BUFFER" and never reads it;
+	//the cached frames of a picture live in GAPIimageSaver.
+	public class PicBuffer {
+	}
 }
