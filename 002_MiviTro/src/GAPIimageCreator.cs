@@ -2,7 +2,6 @@ namespace MiviTro
 {
 	using System;
 	using System.Drawing;
-	using System.IO;
 	using System.Windows.Forms;
 
 	/// <summary>
@@ -111,7 +110,7 @@ namespace MiviTro
 			// imageWidth
 			//
 			this.imageWidth.Location = new System.Drawing.Point(132, 258);
-			this.imageWidth.Maximum = 1000;
+			this.imageWidth.Maximum = 4096;
 			this.imageWidth.Minimum = 1;
 			this.imageWidth.Name = "imageWidth";
 			this.imageWidth.Size = new System.Drawing.Size(56, 20);
@@ -122,7 +121,7 @@ namespace MiviTro
 			// imageHeight
 			//
 			this.imageHeight.Location = new System.Drawing.Point(200, 258);
-			this.imageHeight.Maximum = 1000;
+			this.imageHeight.Maximum = 4096;
 			this.imageHeight.Minimum = 1;
 			this.imageHeight.Name = "imageHeight";
 			this.imageHeight.Size = new System.Drawing.Size(56, 20);
@@ -171,6 +170,8 @@ namespace MiviTro
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.butCancel;
 			this.ClientSize = new System.Drawing.Size(520, 332);
+			// Text before ControlBox: Mono sizes the window for a caption only if it has one by then.
+			this.Text = "Create an image (one picture file per frame):";
 			this.ControlBox = false;
 			this.Controls.Add(this.framesList);
 			this.Controls.Add(this.butAdd);
@@ -184,7 +185,6 @@ namespace MiviTro
 			this.Controls.Add(this.butDone);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Name = "GAPIimageCreator";
-			this.Text = "Create an image (one picture file per frame):";
 			this.VisibleChanged += new System.EventHandler(this.GAPIimageCreator_VisibleChanged);
 			this.ResumeLayout(false);
 		}
@@ -234,14 +234,20 @@ namespace MiviTro
 			if(open.ShowDialog() != DialogResult.OK) {
 				return;
 			}
-			// An unlocked size follows the first picture of a new image.
-			if(framesList.Items.Count == 0 && imageWidth.Enabled) {
-				using(Bitmap first = new Bitmap(open.FileNames[0])) {
-					imageWidth.Value = first.Width;
-					imageHeight.Value = first.Height;
+			foreach(string path in open.FileNames) {
+				try {
+					using(Bitmap picture = new Bitmap(path)) {
+						// An unlocked size follows the first picture of a new image.
+						if(framesList.Items.Count == 0 && imageWidth.Enabled) {
+							imageWidth.Value = picture.Width;
+							imageHeight.Value = picture.Height;
+						}
+					}
+					framesList.Items.Add(path);
+				} catch(ArgumentException) {
+					MessageBox.Show("this is no picture: " + path);
 				}
 			}
-			framesList.Items.AddRange(open.FileNames);
 			frames_Changed(null, null);
 		}
 

@@ -39,7 +39,6 @@ namespace MiviTro {
 			this.creator = creator;
 			this.Width = width;
 			this.Height = height;
-			offScreen = new Bitmap(width - SCROLLBAR_WIDTH, height - SCROLLBAR_WIDTH);
 			ia = new ImageAttributes();
 			ia.SetColorKey(Color.Magenta, Color.Magenta);
 			font = new Font(FontFamily.GenericSansSerif, 8F, FontStyle.Bold);
@@ -47,13 +46,11 @@ namespace MiviTro {
 			hScroll = new HScrollBar();
 			hScroll.Location = new Point(0, height - SCROLLBAR_WIDTH);
 			hScroll.Size = new Size(width - SCROLLBAR_WIDTH, SCROLLBAR_WIDTH);
-			hScroll.LargeChange = offScreen.Width / Constants.TILE_SIZE;
 			hScroll.ValueChanged += new EventHandler(scroll_ValueChanged);
 
 			vScroll = new VScrollBar();
 			vScroll.Location = new Point(width - SCROLLBAR_WIDTH, 0);
 			vScroll.Size = new Size(SCROLLBAR_WIDTH, height - SCROLLBAR_WIDTH);
-			vScroll.LargeChange = offScreen.Height / Constants.TILE_SIZE;
 			vScroll.ValueChanged += new EventHandler(scroll_ValueChanged);
 
 			this.BackColor = Color.Gray;
@@ -83,12 +80,18 @@ namespace MiviTro {
 		private void render() {
 			TileSaver[,] tiles = dataSource.tiles;
 			int size = Constants.TILE_SIZE;
+			// The form may scale the painter after it was made (auto scaling).
+			if(offScreen == null || offScreen.Width != Width - SCROLLBAR_WIDTH || offScreen.Height != Height - SCROLLBAR_WIDTH) {
+				offScreen = new Bitmap(Width - SCROLLBAR_WIDTH, Height - SCROLLBAR_WIDTH);
+				hScroll.LargeChange = offScreen.Width / size;
+				vScroll.LargeChange = offScreen.Height / size;
+			}
 			// The last scroll value shows the last column (row) at the right (bottom) edge.
 			hScroll.Maximum = Math.Max(0, tiles.GetLength(0) - 1);
 			vScroll.Maximum = Math.Max(0, tiles.GetLength(1) - 1);
 
 			Graphics g = Graphics.FromImage(offScreen);
-			g.Clear(Color.Gray);
+			g.Clear(BackColor);
 			for(int x = hScroll.Value; x < tiles.GetLength(0) && (x - hScroll.Value) * size < offScreen.Width; x++) {
 				for(int y = vScroll.Value; y < tiles.GetLength(1) && (y - vScroll.Value) * size < offScreen.Height; y++) {
 					TileSaver tile = tiles[x, y];

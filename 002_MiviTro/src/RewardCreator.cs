@@ -143,6 +143,8 @@ namespace MiviTro
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.butCancel;
 			this.ClientSize = new System.Drawing.Size(504, 424);
+			// Text before ControlBox: Mono sizes the window for a caption only if it has one by then.
+			this.Text = "Reward for the objective:";
 			this.ControlBox = false;
 			this.Controls.Add(this.descriptor);
 			this.Controls.Add(this.labTalentPoints);
@@ -155,7 +157,6 @@ namespace MiviTro
 			this.Controls.Add(this.butDone);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Name = "RewardCreator";
-			this.Text = "Reward for the objective:";
 			this.ResumeLayout(false);
 		}
 		#endregion

@@ -118,6 +118,8 @@ namespace MiviTro
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.butCancel;
 			this.ClientSize = new System.Drawing.Size(520, 432);
+			// Text before ControlBox: Mono sizes the window for a caption only if it has one by then.
+			this.Text = "Split a picture into tiles:";
 			this.ControlBox = false;
 			this.Controls.Add(this.picPath);
 			this.Controls.Add(this.butBrowse);
@@ -127,7 +129,6 @@ namespace MiviTro
 			this.Controls.Add(this.butDone);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Name = "SplitImageCreator";
-			this.Text = "Split a picture into tiles:";
 			this.sheetPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
