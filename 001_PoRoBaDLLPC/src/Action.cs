@@ -188,8 +188,8 @@ namespace PoRoBaDLLPC
 					}
 					else			//if not, damage
 					{
-						// Without attacks set, a hit that is not evaded is only marked as a hit
-						// for healing or effects, and hitType keeps its default value.
+						// A hit that is not evaded lands; an attack sets the side it came from.
+						reporter.hitType[charsHit] = HitType.NORMAL_HIT;
 						if(attacks)	//if the action brings damage too
 						{
 							//calculation of the damage before reducing by armor

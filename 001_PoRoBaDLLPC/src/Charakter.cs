@@ -123,12 +123,11 @@ namespace PoRoBaDLLPC
 				}
 			//movement
 			map.setUnseen(seenCoords, team);
-			// Sight is recomputed from the old position, before position is updated.
-			seenCoords = Constants.reachTree.getSeenFields(map, position, seeRange);
-			map.setSeen(seenCoords, team);
 			map.setCharakter(position, null);
 			map.setCharakter(target, this);
 			position = target;
+			seenCoords = Constants.reachTree.getSeenFields(map, position, seeRange);
+			map.setSeen(seenCoords, team);
 		}
 		
 		/// <summary>

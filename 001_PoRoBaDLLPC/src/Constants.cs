@@ -116,8 +116,8 @@ namespace PoRoBaDLLPC
 
 
         /// <summary>
-        /// An absolute path; it is used as it stands on every machine.
+        /// The skin shipped in the folder Skins beside the game's library.
         /// </summary>
-        public static string DEFAULT_SKIN_PATH = @"c:\PoRoBa\Skins\default.skn";
+        public static string DEFAULT_SKIN_PATH = System.IO.Path.Combine(Loader.getGameRootDirectory().TrimEnd('\\'), "Skins", "default.skn");
     }
 }

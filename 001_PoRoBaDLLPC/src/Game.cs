@@ -55,6 +55,7 @@ namespace PoRoBaDLLPC
                     currentCharakter=charakters[i];
                     if (currentCharakter.areUReady(worldTime))
                     {
+                        currentCharakter.startRound();
                         // teams is indexed by team number, so it must hold an entry for every team
                         // in use.
                         if (teams[currentCharakter.getTeam()]==true)
@@ -109,10 +110,10 @@ namespace PoRoBaDLLPC
         /// </summary>
         private void removeDeads()
         {
-            // Dead characters stay in the array and only leave the map; they are cleared again on
-            // each pass, and areUReady decides whether they still act.
+            // Dead characters stay in the array and only leave the map; their tile is cleared only
+            // while they still stand on it, and areUReady decides whether they still act.
             for (int i=0; i<charakters.Length; i++)
-                if (charakters[i].getHP()<1)
+                if (charakters[i].getHP()<1 && map.getCharakterAt(charakters[i].getPosition())==charakters[i])
                     map.setCharakter(charakters[i].getPosition(), null);
         }
 

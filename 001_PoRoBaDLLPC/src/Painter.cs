@@ -534,10 +534,12 @@ namespace PoRoBaDLLPC
 									// Attacks need two clicks on the same target: the first
 									// (actionState 1) turns the character, stores the target and
 									// fills glowTargetArea; only a second click on that same tile
-									// executes. Clicking any other tile drops back to state 1.
+									// executes, and the click after it aims again. Clicking any other
+									// tile drops back to state 1.
 									if(detail.equals(actionConfirm))		// 2. click, demonstrated
 									{
 										game.executeAction(activeCharakter, detail, activeCharakter.getAction(0));
+										actionState = 1;
 										iface.updateCol();
 										// A character that lost all HP through its own action ends
 										// the turn at once, which releases the wait loop in
@@ -565,6 +567,7 @@ namespace PoRoBaDLLPC
 									if(detail.equals(actionConfirm))		// 2. click, demonstrated
 									{
 										game.executeAction(activeCharakter, detail, activeCharakter.getAction(1));
+										actionState = 1;
 										iface.updateCol();
 										if(activeCharakter.getHP() <= 0) {this.finished = true;}
 									}
