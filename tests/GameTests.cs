@@ -205,8 +205,7 @@ public class GameTests
         Assert.Equal(unchecked((int)0xFF336699), SkinLoader.getPic(enmSkinElement.HitZone).GetPixel(19, 19).ToArgb());
 
         Panel panel = new Panel();
-        Charakter a = charakter("a", 0, Color.Red);
-        Painter p = (Painter)field(newGame(smallMap(a, charakter("b", 1, Color.Blue)), panel), "painter");
+        Painter p = (Painter)field(newGame(smallMap(charakter("a", 0, Color.Red), charakter("b", 1, Color.Blue)), panel), "painter");
         Assert.Same(panel, p.Parent);
         Assert.Equal(new Rectangle(0, 0, 240, 320), p.Bounds);
         Assert.Equal(new Rectangle(0, 240, 240, 80), ((Control)field(p, "iface")).Bounds);
@@ -239,6 +238,8 @@ public class GameTests
                 clickTile(p, 5, 5);
                 Assert.Equal(15, b.getHP());
                 Assert.Equal(3, a.getActionPoints());
+                object msgField = field(field(p, "iface"), "msgField");
+                Assert.Equal("Bob: -5 HP", ((string)((ArrayList)field(msgField, "msg"))[(short)field(msgField, "first")]).Trim());
                 clickTile(p, 5, 5);                           // aims again, does not strike
                 Assert.Equal(15, b.getHP());
             },

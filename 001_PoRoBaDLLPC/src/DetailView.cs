@@ -131,13 +131,14 @@ namespace PoRoBaDLLPC
         public void setCharakter(Charakter who)
         {
             this.who=who;
-            // The order matters: the children are filled before this view draws and comes to the
-            // front.
+            // The order matters: this view comes to the front and is shown before its children
+            // draw, so that they are drawn inside it (Mono keeps a child whose window is made
+            // before its parent's outside of it).
+            BringToFront();
+            Visible=true;
             scrollArea.reset(who);
             columnBars.setChar(who);
             createPic(who);
-            BringToFront();
-            Visible=true;
         }
         #endregion paint
 

@@ -55,7 +55,7 @@ namespace PoRoBaDLLPC
                     currentCharakter=charakters[i];
                     if (currentCharakter.areUReady(worldTime))
                     {
-                        currentCharakter.startRound();
+                        painter.showMessage(currentCharakter.getName()+": "+currentCharakter.startRound());
                         // teams is indexed by team number, so it must hold an entry for every team
                         // in use.
                         if (teams[currentCharakter.getTeam()]==true)

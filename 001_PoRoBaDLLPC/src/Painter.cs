@@ -589,6 +589,10 @@ namespace PoRoBaDLLPC
 		{
 			Coordinate tmpLoc = getRelTilePixel(getRelTileCoord(coord));
 			this.CreateGraphics().DrawString(result, font, MyBrushes.White, tmpLoc.getX(), tmpLoc.getY()-10.0f);
+			iface.showMessage(map.getCharakterAt(coord).getName()+": "+result);
+			// Reading the mouse position asks the X server for an answer, which makes Mono send the
+			// label drawn above before the pause (Windows draws it at once).
+			Point flush = Control.MousePosition;
 			// Each result label holds the thread for half a second, so several hits show one after
 			// another.
 			System.Threading.Thread.Sleep(500);
@@ -695,7 +699,10 @@ namespace PoRoBaDLLPC
 				if(results.hitType[i] == HitType.MISSED)
 					paintResult(results.hitFields[i], "MISSED");
 				else if(results.hitType[i] == HitType.NORMAL_HIT || results.hitType[i] == HitType.SIDE_HIT || results.hitType[i] == HitType.BACKSTAB)
-					paintResult(results.hitFields[i], ""+results.damage[i]);
+					paintResult(results.hitFields[i], ((results.executedAction.hasAttack() ? "-"+results.damage[i]+" HP " : "")
+						+ (results.executedAction.hasHpHealing() ? "+"+results.hpHealing[i]+" HP " : "")
+						+ (results.executedAction.hasSpHealing() ? "+"+results.spHealing[i]+" SP " : "")
+						+ (results.tempEffect[i] != null ? results.tempEffect[i].getName() : "")).Trim());
 		}
 			
 		private bool isValidActionTarget(Coordinate coord, int actionNumber)

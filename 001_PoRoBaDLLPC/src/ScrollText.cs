@@ -73,7 +73,7 @@ namespace PoRoBaDLLPC
       {
         if (msg.Count + temp.Count > maxLines)
           msg.RemoveRange(0, msg.Count - (maxLines - temp.Count));
-        first = (short)(msg.Count - 1);
+        first = (short)Math.Max(0, msg.Count + temp.Count - lineCount);
         msg.AddRange(temp);
       }
       Text = "";
