@@ -534,10 +534,12 @@ namespace PoRoBaDLLPC
 									// Attacks need two clicks on the same target: the first
 									// (actionState 1) turns the character, stores the target and
 									// fills glowTargetArea; only a second click on that same tile
-									// executes. Clicking any other tile drops back to state 1.
+									// executes, and the click after it aims again. Clicking any other
+									// tile drops back to state 1.
 									if(detail.equals(actionConfirm))		// 2. click, demonstrated
 									{
 										game.executeAction(activeCharakter, detail, activeCharakter.getAction(0));
+										actionState = 1;
 										iface.updateCol();
 										// A character that lost all HP through its own action ends
 										// the turn at once, which releases the wait loop in
@@ -565,6 +567,7 @@ namespace PoRoBaDLLPC
 									if(detail.equals(actionConfirm))		// 2. click, demonstrated
 									{
 										game.executeAction(activeCharakter, detail, activeCharakter.getAction(1));
+										actionState = 1;
 										iface.updateCol();
 										if(activeCharakter.getHP() <= 0) {this.finished = true;}
 									}
@@ -586,6 +589,10 @@ namespace PoRoBaDLLPC
 		{
 			Coordinate tmpLoc = getRelTilePixel(getRelTileCoord(coord));
 			this.CreateGraphics().DrawString(result, font, MyBrushes.White, tmpLoc.getX(), tmpLoc.getY()-10.0f);
+			iface.showMessage(map.getCharakterAt(coord).getName()+": "+result);
+			// Reading the mouse position asks the X server for an answer, which makes Mono send the
+			// label drawn above before the pause (Windows draws it at once).
+			Point flush = Control.MousePosition;
 			// Each result label holds the thread for half a second, so several hits show one after
 			// another.
 			System.Threading.Thread.Sleep(500);
@@ -692,7 +699,10 @@ namespace PoRoBaDLLPC
 				if(results.hitType[i] == HitType.MISSED)
 					paintResult(results.hitFields[i], "MISSED");
 				else if(results.hitType[i] == HitType.NORMAL_HIT || results.hitType[i] == HitType.SIDE_HIT || results.hitType[i] == HitType.BACKSTAB)
-					paintResult(results.hitFields[i], ""+results.damage[i]);
+					paintResult(results.hitFields[i], ((results.executedAction.hasAttack() ? "-"+results.damage[i]+" HP " : "")
+						+ (results.executedAction.hasHpHealing() ? "+"+results.hpHealing[i]+" HP " : "")
+						+ (results.executedAction.hasSpHealing() ? "+"+results.spHealing[i]+" SP " : "")
+						+ (results.tempEffect[i] != null ? results.tempEffect[i].getName() : "")).Trim());
 		}
 			
 		private bool isValidActionTarget(Coordinate coord, int actionNumber)
