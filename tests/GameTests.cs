@@ -6,24 +6,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using PoRoBaDLLPC;
 using Xunit;
+using static Driver;
 using GameAction = PoRoBaDLLPC.Action;
 
 public class GameTests
 {
-    static object field(object o, string name)
-    {
-        return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    }
-
-    static void call(object o, string name, params object[] args)
-    {
-        Type t = o.GetType();
-        MethodInfo m = null;
-        for (; m == null; t = t.BaseType)
-            m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-        m.Invoke(o, args);
-    }
-
     static Bitmap pic(int w, int h, Color c)
     {
         Bitmap b = new Bitmap(w, h);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace MiviTro {
     /// <summary>
@@ -43,8 +44,13 @@ namespace MiviTro {
             if (frame >= frames.Length)
                 frame = 0;
             if (frames[frame] == null) {
-                using (Bitmap source = new Bitmap(picPaths[frame])) {
-                    frames[frame] = new Bitmap(source, width, height);
+                // pixel for pixel, so the magenta key and the edges stay unblended
+                frames[frame] = new Bitmap(width, height);
+                using (Bitmap source = new Bitmap(picPaths[frame]))
+                using (Graphics g = Graphics.FromImage(frames[frame])) {
+                    g.InterpolationMode = InterpolationMode.NearestNeighbor;
+                    g.PixelOffsetMode = PixelOffsetMode.Half;
+                    g.DrawImage(source, 0, 0, width, height);
                 }
             }
             return frames[frame];
