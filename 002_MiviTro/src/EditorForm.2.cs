@@ -61,9 +61,11 @@ namespace MiviTro
 			graphicObjectGroup.Controls.Add(graphicObjectsPicShower);
 
 			mapCreator = new MapCreator(this);
+			takeTypedValues(this);
 
 			// Selecting index 0 assumes each of these lists was filled with items by the designer.
 			actionsTeType.SelectedIndex = 0;
+			heroItemType.SelectedIndex = 0;
 			heroItemVirtueType.SelectedIndex = 0;
 			heroItemEnhanceTimes.SelectedIndex = 0;
 			campaignTeamSelector.SelectedIndex = 0;
@@ -81,6 +83,24 @@ namespace MiviTro
 			changedHero = 0;
 			changedHeroItem = 0;
 			changedCampaign = 0;
+		}
+
+		// Mono drops a one-keystroke edit of a NumericUpDown made after its text was last set, so
+		// the Value is taken from the text when the field is left (on Windows they agree already).
+		internal static void takeTypedValues(Control parent)
+		{
+			foreach(Control c in parent.Controls)
+			{
+				if(c is NumericUpDown) c.Leave += new EventHandler(takeTypedValue);
+				takeTypedValues(c);
+			}
+		}
+
+		private static void takeTypedValue(object sender, System.EventArgs e)
+		{
+			NumericUpDown n = (NumericUpDown)sender;
+			decimal v;
+			if(decimal.TryParse(n.Text, out v)) n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, v));
 		}
 
 		protected override void Dispose( bool disposing )

@@ -212,6 +212,8 @@ namespace MiviTro {
 			for(int i = 0; i < dataSource.library.tileTypes.Count; i++) {
 				tileTypesListBox.Items.Add(dataSource.library.tileTypes[i]);
 			}
+			// no tile type is selected now, so none of its pictures may stay to paint with
+			boundPixShower.clear();
 
 			// fill the graphic objects...
 			graphicObjectsShower.clear();
@@ -1207,14 +1209,13 @@ namespace MiviTro {
 		/// <param name="i"></param>
 		/// <returns></returns>
 		private int bound(int i) {
-			// Only wraps by one step in either direction, for example -1 becomes MAX_UNDOS-1 and
-			// MAX_UNDOS becomes 0. Callers pass at most next-3 or next+1, so -2 or -3 also map to
-			// MAX_UNDOS-1, not to the matching wrapped index.
+			// Wraps by one turn of the ring, enough for the callers' next-3 to next+1: for example
+			// -1 becomes MAX_UNDOS-1, -3 becomes MAX_UNDOS-3 and MAX_UNDOS becomes 0.
 			if(i < 0) {
-				return Constants.MAX_UNDOS -1;
+				return i + Constants.MAX_UNDOS;
 			}
 			if(i >= Constants.MAX_UNDOS) {
-				return 0;
+				return i - Constants.MAX_UNDOS;
 			}
 			return i;
 		}
@@ -1352,6 +1353,10 @@ namespace MiviTro {
 					}
 				}
 			} else if(rbRandomTile.Checked) {
+				if(tileTypesListBox.SelectedIndex < 0) {
+					MessageBox.Show("please select a tile type first!");
+					return;
+				}
 				CoordinateSaver[] selected = getSelectedTiles(x,y);
 				// then, iterate threw the tiles, checking out
 				// if the coordinate is valid...
@@ -1964,6 +1969,15 @@ namespace MiviTro {
 			if(e.Control && e.KeyCode == Keys.Y) {
 				performRedo();
 			}
+		}
+
+		// Escape closes the window too, for when no window manager gives it a close box.
+		protected override bool ProcessDialogKey(Keys keyData) {
+			if(keyData == Keys.Escape) {
+				Close();
+				return true;
+			}
+			return base.ProcessDialogKey(keyData);
 		}
 
 		private void butRedo_Click(object sender, System.EventArgs e) {

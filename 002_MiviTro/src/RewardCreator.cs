@@ -28,6 +28,7 @@ namespace MiviTro
 		{
 			InitializeComponent();
 
+			EditorForm.takeTypedValues(this);
 			descriptor.Text = description;
 			for(int i = 0; i < library.charakters.Count; i++) {
 				charakters.Items.Add(library.charakters[i]);

@@ -867,6 +867,8 @@ namespace MiviTro
 				this.animating = false;
 				this.animaThread.Join(500);
 			}
+			// the text as typed, also when no preview was drawn since
+			this.richTextSaver.taggedText = this.textInput.Text;
 			this.DialogResult=DialogResult.OK;
 			this.Close();
 		}

@@ -120,6 +120,8 @@ namespace MiviTro
 			//
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(504, 494);
+			// Text before ControlBox: Mono sizes the window for a caption only if it has one by then.
+			this.Text = "Select an effect:";
 			this.ControlBox = false;
 			this.Controls.Add(this.descriptor);
 			this.Controls.Add(this.butDone);
@@ -128,7 +130,6 @@ namespace MiviTro
 			this.Controls.Add(this.allEffex);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Name = "TempEffectChooser";
-			this.Text = "Select an effect:";
 			this.ResumeLayout(false);
 		}
 		#endregion
