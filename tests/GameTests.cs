@@ -58,28 +58,33 @@ public class GameTests
         return new Game(m, m.getAllCharakters(), new bool[] { true, true, true, true }, parent);
     }
 
-    static void press(Painter p, string button)
+    internal static void press(Painter p, string button)
     {
         call(field(field(p, "iface"), button), "OnClick", EventArgs.Empty);
     }
 
     // the view of a 12x12 map always starts at tile (0,0)
-    static void clickTile(Painter p, int x, int y)
+    internal static void clickTile(Painter p, int x, int y)
     {
         MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x * 20 + 10, y * 20 + 10, 0);
         call(p, "OnMouseDown", e);
         call(p, "OnMouseUp", e);
     }
 
-    // Runs game.start() in a shown form; a WinForms timer does one step per tick inside the turn loop.
     static void play(Game game, params Action<Painter>[] steps)
     {
-        Painter p = (Painter)field(game, "painter");
+        play(game.start, () => (Painter)field(game, "painter"), steps);
+    }
+
+    // Runs start (a game's turn loop) in a shown form; a WinForms timer does one step per tick inside the turn loop.
+    internal static void play(System.Action start, Func<Painter> painter, params Action<Painter>[] steps)
+    {
         int next = 0;
         Exception error = null;
         Timer timer = new Timer();
         timer.Interval = 50;
         timer.Tick += delegate {
+            Painter p = painter();
             try {
                 if (next == steps.Length)
                     throw new Exception("the game still runs after the last step");
@@ -91,7 +96,7 @@ public class GameTests
             }
         };
         timer.Start();
-        game.start();
+        start();
         timer.Stop();
         if (error != null)
             throw new Exception("step " + next + ": " + error.Message, error);

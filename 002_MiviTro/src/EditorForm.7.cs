@@ -341,7 +341,7 @@ namespace MiviTro
 		}
 
 		private void showRichText(Button toShowOn) {
-			if (toShowOn.Tag == null) { return; }
+			if (toShowOn.Tag == null) { toShowOn.Image = null; return; }
 			Bitmap pic = new Bitmap(toShowOn.Width, toShowOn.Height);
 			Graphics graf = Graphics.FromImage(pic);
 			((GAPIrichTextSaver)(toShowOn.Tag)).paintYourselfAt(

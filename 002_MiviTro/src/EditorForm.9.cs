@@ -501,7 +501,15 @@ namespace MiviTro
 		}
 		private void campaignTab_Enter(object sender, System.EventArgs e)
 		{
+			// Mono raises Enter also when the focus moves between two controls of this tab (e.g. from the
+			// campaign list to the export button), so the selected campaign is kept across the refresh;
+			// changedCampaign = 2 makes the selection handler leave the form fields as they are.
+			int selected = campaignsListBox.SelectedIndex;
+			byte changed = changedCampaign;
 			refreshLists();
+			changedCampaign = 2;
+			campaignsListBox.SelectedIndex = selected;
+			changedCampaign = changed;
 		}
 		private void butDeleteCampaign_Click(object sender, System.EventArgs e)
 		{

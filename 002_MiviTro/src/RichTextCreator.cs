@@ -867,6 +867,7 @@ namespace MiviTro
 				this.animating = false;
 				this.animaThread.Join(500);
 			}
+			this.richTextSaver.taggedText = this.textInput.Text;
 			this.DialogResult=DialogResult.OK;
 			this.Close();
 		}
