@@ -69,6 +69,10 @@ namespace MiviTro
 			campaignTeamSelector.SelectedIndex = 0;
 			mapEventCreateForTeam.SelectedIndex = 3;			
 
+			takeTypedNumbers(this);
+			// Mono draws no caption on a button too low for a line of the default font.
+			butDeleteDecoLiving.Font = butDeleteAction.Font = butTeStatDelete.Font = butCharakterDeleteSelected.Font = butTileTypeDelete.Font;
+
 			// All change counters start at zero for a fresh editor session.
 			changedTileType = 0;
 			changedDecoLiving = 0;
@@ -81,6 +85,22 @@ namespace MiviTro
 			changedHero = 0;
 			changedHeroItem = 0;
 			changedCampaign = 0;
+		}
+
+		// Mono keeps a number typed into a NumericUpDown out of its Value (and raises no ValueChanged,
+		// so no unsaved-change flag) until its arrows are used: each box takes the typed number when left.
+		private void takeTypedNumbers(Control parent)
+		{
+			foreach (Control c in parent.Controls) {
+				NumericUpDown box = c as NumericUpDown;
+				if (box != null) {
+					box.Leave += delegate {
+						decimal typed;
+						if (decimal.TryParse(box.Text, out typed)) { box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, typed)); }
+					};
+				}
+				takeTypedNumbers(c);
+			}
 		}
 
 		protected override void Dispose( bool disposing )

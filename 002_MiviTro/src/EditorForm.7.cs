@@ -31,6 +31,13 @@ namespace MiviTro
 		{
 			this.Close();
 		}
+		// Mono validates every control before closing, so the empty name boxes of the other tabs
+		// (checkNotNullString) would keep the editor open.
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			e.Cancel = false;
+			base.OnClosing(e);
+		}
 		private void menuPointAbout_Click(object sender, System.EventArgs e)
 		{
 			string toDisplay = "MiviTro, Version 0.7\n\n";

@@ -82,6 +82,8 @@ namespace MiviTro {
 			this.Width = width;
 			this.Height = height;
 			this.changeable = changeable;
+			// Mono draws no caption on a button too low for a line of the default font.
+			this.Font = new Font("Microsoft Sans Serif", 8F);
 
 			picBuffer = new PicBuffer();
 
