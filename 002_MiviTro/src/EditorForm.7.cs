@@ -494,7 +494,6 @@ namespace MiviTro
 			string message = ((TileTypeSaver)library.tileTypes[tileTypeListbox.SelectedIndex]).checkForCorrectness();
 			if (!message.Equals("")) {
 				MessageBox.Show("Warning: " + message + "\n ...modified anyway!");
-				return;
 			}
 			changedTileType = 0;
 			tileTypeListbox.Items.Clear();
