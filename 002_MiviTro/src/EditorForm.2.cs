@@ -71,6 +71,9 @@ namespace MiviTro
 			campaignTeamSelector.SelectedIndex = 0;
 			mapEventCreateForTeam.SelectedIndex = 3;			
 
+			// Mono draws no caption on a button too low for a line of the default font.
+			butDeleteDecoLiving.Font = butDeleteAction.Font = butTeStatDelete.Font = butCharakterDeleteSelected.Font = butTileTypeDelete.Font;
+
 			// All change counters start at zero for a fresh editor session.
 			changedTileType = 0;
 			changedDecoLiving = 0;
