@@ -73,6 +73,7 @@ namespace MiviTro
 
 			// Mono draws no caption on a button too low for a line of the default font.
 			butDeleteDecoLiving.Font = butDeleteAction.Font = butTeStatDelete.Font = butCharakterDeleteSelected.Font = butTileTypeDelete.Font;
+			butDeleteCampaign.Font = butCampaignsRemoveHero.Font = butCampaignsRemoveStartCharakter.Font = butCampaignsRemoveStartAction.Font = butTileTypeDelete.Font;
 
 			// All change counters start at zero for a fresh editor session.
 			changedTileType = 0;
