@@ -137,7 +137,7 @@ namespace PoRoBaDLLPC
 					tmpX = uL.getX()+x;
 					tmpY = uL.getY()+y;
 
-					if(map.getVisited(tmpX, tmpY, activeCharakter.getTeam()))
+					if(map.getTile(tmpX, tmpY) != null && map.getVisited(tmpX, tmpY, activeCharakter.getTeam()))
 					{
 						if(map.getSeen(tmpX, tmpY, activeCharakter.getTeam()))
 						{
@@ -499,9 +499,9 @@ namespace PoRoBaDLLPC
 				// Mouse wurde nicht gedragged, wenn dragStartULeft = uL oder der mouseUp Event im Personenmenü war
 				if(dragStartULeft.getX() == uL.getX() && dragStartULeft.getY() == uL.getY() || dragCharDirStartX == e.X && dragCharDirStartY == e.Y)
 				{
-					// Only clicks above pixel row 240 pick a tile; the rows below belong to the
-					// menu and tile overview strip of the 240x320 control.
-					if(e.Y < 240)		// Clicked in map area (separated from menü)
+					// Only clicks above pixel row 240 on a tile of the map pick a tile; the rows below
+					// belong to the menu and tile overview strip of the 240x320 control.
+					if(e.Y < 240 && map.getTile(getCoordinate(e.X, e.Y)) != null)		// Clicked in map area (separated from menü)
 					{
 						detail.setX((e.X / Constants.TILE_PIXELS_H) + this.uL.getX());
 						detail.setY((e.Y / Constants.TILE_PIXELS_V) + this.uL.getY());
@@ -742,12 +742,10 @@ namespace PoRoBaDLLPC
 			x -= Constants.DISPLAYED_TILES_H/2;
 			y -= Constants.DISPLAYED_TILES_V/2;
 
-			if(x < 0) x = 0;
-			// A map smaller than the view makes this bound negative, and then the corner goes
-			// negative; the later y<0 check runs before the max check only for y.
 			if(x > map.getLowerRight().getX()-Constants.DISPLAYED_TILES_H) x = map.getLowerRight().getX()-Constants.DISPLAYED_TILES_H;
-			if(y < 0) y = 0;
+			if(x < 0) x = 0;
 			if(y > map.getLowerRight().getY()-Constants.DISPLAYED_TILES_V) y = map.getLowerRight().getY()-Constants.DISPLAYED_TILES_V;
+			if(y < 0) y = 0;
 
 			uL.setX(x);
 			uL.setY(y);
