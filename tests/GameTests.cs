@@ -167,6 +167,20 @@ public class GameTests
     }
 
     [Fact]
+    public void BlowBetweenLeftAndUpIsASideHit()
+    {
+        Charakter a = charakter("a", 0, Color.Red), b = charakter("b", 1, Color.Blue);
+        Map m = smallMap(a, b);
+        m.setCharakter(new Coordinate(2, 2), null);
+        m.setCharakter(new Coordinate(6, 5), a);
+        Assert.Equal(HitType.SIDE_HIT, a.getAction(0).performAction(m, new Coordinate(6, 5), new Coordinate(5, 5)).hitType[0]);   // struck leftwards, b faces up
+        m.setCharakter(new Coordinate(6, 5), null);
+        m.setCharakter(new Coordinate(5, 6), a);
+        b.setDirection((byte)Charakter.CharDirection.left);
+        Assert.Equal(HitType.SIDE_HIT, a.getAction(0).performAction(m, new Coordinate(5, 6), new Coordinate(5, 5)).hitType[0]);   // struck upwards, b faces left
+    }
+
+    [Fact]
     public void SeenCountsEachSightAndVisitedStays()
     {
         Map m = new Map("m", "", "", new Tile[,] { { new Tile(0, null, null), new Tile(0, null, null) } }, null, null, null, null, null, null, null);
@@ -217,6 +231,7 @@ public class GameTests
                 Assert.Equal(10, a.getActionPoints());
                 press(p, "sBtnMove");
                 clickTile(p, 5, 4);
+                Assert.Same(m.getTile(5, 4), p.getSelectedTile());
                 Assert.Equal("(5, 4)", a.getPosition().toString());
                 Assert.Same(a, m.getCharakterAt(5, 4));
                 Assert.Null(m.getCharakterAt(2, 2));
@@ -279,6 +294,35 @@ public class GameTests
         m.setCharakter(new Coordinate(5, 5), a);              // a living one moves onto the dead one's tile
         call(game, "removeDeads");
         Assert.Same(a, m.getCharakterAt(5, 5));
+    }
+
+    [Fact]
+    public void EndOfAnEffectWithoutTeamChangeKeepsAnotherEffectsTeamSwitch()
+    {
+        Charakter a = charakter("a", 0, Color.Red), b = charakter("b", 1, Color.Blue);
+        TemporaryEffect charm = new TeStatChanger("charm", "", 3, true, 0, 0, 0, 0, 0, 0, 0, 0).linkTo(enmActionTypes.magic, a, b);
+        TemporaryEffect shield = new TeStatChanger("shield", "", 1, false, 2, 0, 0, 0, 0, 0, 0, 0).linkTo(enmActionTypes.magic, a, b);
+        b.addTemporaryEffect(charm);
+        charm.execute();
+        b.addTemporaryEffect(shield);
+        shield.execute();                                     // applied and over at once
+        Assert.Equal(0, (int)b.getTeam());
+        charm.execute();
+        charm.execute();
+        Assert.Equal(1, (int)b.getTeam());
+    }
+
+    [Fact]
+    public void EveryEffectCountsTheRoundInWhichAnEarlierOneEnds()
+    {
+        Charakter a = charakter("a", 0, Color.Red), b = charakter("b", 1, Color.Blue);
+        TemporaryEffect first = new TeStatChanger("first", "", 2, false, 1, 0, 0, 0, 0, 0, 0, 0).linkTo(enmActionTypes.magic, a, b);
+        TemporaryEffect second = new TeStatChanger("second", "", 3, false, 1, 0, 0, 0, 0, 0, 0, 0).linkTo(enmActionTypes.magic, a, b);
+        b.addTemporaryEffect(first);
+        b.addTemporaryEffect(second);
+        b.startRound();
+        b.startRound();                                       // first ends here
+        Assert.Equal(2, second.getRoundsDone());
     }
 
     [Fact]

@@ -193,7 +193,7 @@ namespace PoRoBaDLLPC
 						if(attacks)	//if the action brings damage too
 						{
 							//calculation of the damage before reducing by armor
-							damage = rand.Next(minDamage, maxDamage) + map.getTileType(source).effectModifier;
+							damage = rand.Next(minDamage, maxDamage+1) + map.getTileType(source).effectModifier;
 				
 							//calculation of the armor before reducing (modifying) by directions and attack type
 							damageValue = victim.getArmor(attackType) + map.getTileType(hitCoords[i]).effectModifier;
@@ -204,15 +204,15 @@ namespace PoRoBaDLLPC
 							hitDirection = source.directionTo(hitCoords[i]);
 							// The directions are numbered up=0, right=1, down=2, left=3. When
 							// hitDirection equals the victim's facing, the blow comes from behind.
-							// A difference of +-1 counts as a side hit, but left(3) against up(0)
-							// differs by 3 and so counts as a normal hit.
+							// A difference of +-1 counts as a side hit, and so does left(3) against
+							// up(0), which differs by 3.
 							if(hitDirection == victimDirection)
 							{
 								//victim was attacked from backside
 								damageValue = (int)(damageValue * Constants.BACKSTAB_FACTOR);
 								reporter.hitType[charsHit] = HitType.BACKSTAB;
 							}
-							else if(hitDirection-victimDirection == 1 || hitDirection-victimDirection == -1)
+							else if(hitDirection-victimDirection == 1 || hitDirection-victimDirection == -1 || (hitDirection == 0 && victimDirection == 3) || (hitDirection == 3 && victimDirection == 0))
 							{
 								//victim was attacked from side
 								damageValue = (int)(damageValue * Constants.SIDEATTACK_FACTOR);
@@ -238,10 +238,10 @@ namespace PoRoBaDLLPC
 						if(healsHP)
 						{
 							//calculates HP-bonus
-							healingValue = rand.Next(hpHealMin, hpHealMax) + map.getTileType(source).effectModifier - map.getTileType(hitCoords[i]).effectModifier;
+							healingValue = rand.Next(hpHealMin, hpHealMax+1) + map.getTileType(source).effectModifier - map.getTileType(hitCoords[i]).effectModifier;
 							// Healing is scaled by the victim's healing modifier, for example a
-							// roll of 10 with a modifier of 0.5 heals 5. rand.Next(min, max) never
-							// returns max.
+							// roll of 10 with a modifier of 0.5 heals 5. The roll includes both min
+							// and max.
 							healingValue = (int)(healingValue*victim.getActionModifier(enmActionTypes.healing));
 							
 							//changes HP
@@ -254,7 +254,7 @@ namespace PoRoBaDLLPC
 						if(healsSP)
 						{
 							//calculates SP bonus
-							healingValue = rand.Next(spHealMin, spHealMax) + map.getTileType(source).effectModifier - map.getTileType(hitCoords[i]).effectModifier;
+							healingValue = rand.Next(spHealMin, spHealMax+1) + map.getTileType(source).effectModifier - map.getTileType(hitCoords[i]).effectModifier;
 							healingValue = (int)(healingValue*victim.getActionModifier(enmActionTypes.healing));
 							
 							//changes SP

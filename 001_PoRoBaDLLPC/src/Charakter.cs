@@ -155,9 +155,10 @@ namespace PoRoBaDLLPC
 			// +10 HP.
 			regenerate();
 
-			//resting buffs and debuffs
-			for(int i=0; i<temporaryEffects.Count; i++)
-				output += ((TemporaryEffect)temporaryEffects[i]).execute() + "  ";
+			//resting buffs and debuffs (on a copy, because an effect that ends removes itself)
+			ArrayList effects = (ArrayList)temporaryEffects.Clone();
+			for(int i=0; i<effects.Count; i++)
+				output += ((TemporaryEffect)effects[i]).execute() + "  ";
 
 			actionPoints = maxActionPoints;
 			return output;

@@ -85,11 +85,7 @@ namespace PoRoBaDLLPC
         public static string PICPATH_BTN_MOVE = Loader.getGameRootDirectory()+".images.btn_move.jpg";
         public static string PICPATH_BTN_MOVE_X = Loader.getGameRootDirectory()+".images.btn_move_pressed.jpg";
         public static string PICPATH_BTN_EXIT = Loader.getGameRootDirectory()+".images.btn_exit.jpg";
-        /// <summary>
-        /// This path has no leading dot, unlike the other button paths, so it joins the root
-        /// directly to "images.".
-        /// </summary>
-        public static string PICPATH_BTN_EXIT_X = Loader.getGameRootDirectory()+"images.btn_exit_pressed.jpg";
+        public static string PICPATH_BTN_EXIT_X = Loader.getGameRootDirectory()+".images.btn_exit_pressed.jpg";
         public static string PICPATH_BTN_ACTION_1 = Loader.getGameRootDirectory()+".images.btn_act1.jpg";
         public static string PICPATH_BTN_ACTION_1_X = Loader.getGameRootDirectory()+".images.btn_act1_pressed.jpg";
         public static string PICPATH_BTN_ACTION_2 = Loader.getGameRootDirectory()+".images.btn_act2.jpg";

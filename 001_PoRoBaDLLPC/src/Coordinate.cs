@@ -128,8 +128,8 @@ namespace PoRoBaDLLPC
         /// <returns>the new Coordinate</returns>
         public Coordinate clone()
         {
-            // clone does not copy the positive-only flag, so the copy accepts negative values.
-            return new Coordinate(x, y);
+            // clone copies the positive-only flag, so the copy keeps its restriction.
+            return new Coordinate(x, y, !positiveValuesOnly);
         }
 
         /// <summary>

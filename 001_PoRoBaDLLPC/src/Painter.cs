@@ -93,9 +93,9 @@ namespace PoRoBaDLLPC
 
 		public void setBtnState(NuStateButton.BtnState state) { btnState = state; }
 		/// <summary>
-		/// This always returns tile (1,1), not the tile in detail.
+		/// Returns the tile in detail.
 		/// </summary>
-		public Tile getSelectedTile() { return this.map.getTile(1, 1); }
+		public Tile getSelectedTile() { return this.map.getTile(detail); }
 		public Charakter getActiveCharakter() { return activeCharakter; }
 		public void setGlowMove() { glowMove = activeCharakter.getLegalTargets(map); btnState = NuStateButton.BtnState.move; update(); }
 		public void dropGlowMove() { glowMove = null; btnState = NuStateButton.BtnState.none; update(); }
@@ -363,7 +363,9 @@ namespace PoRoBaDLLPC
 			// tile edge.
 			int x = (coord.getX()-uL.getX())*Constants.TILE_PIXELS_H - 4;
 			int y = (coord.getY()-uL.getY())*Constants.TILE_PIXELS_V - 4;
-			this.CreateGraphics().DrawImage(direction[dir], new Rectangle(x,y, direction[dir].Width, direction[dir].Height), 0, 0, direction[dir].Width, direction[dir].Height, GraphicsUnit.Pixel, ia);
+			Graphics g = this.CreateGraphics();
+			g.DrawImage(direction[dir], new Rectangle(x,y, direction[dir].Width, direction[dir].Height), 0, 0, direction[dir].Width, direction[dir].Height, GraphicsUnit.Pixel, ia);
+			g.Dispose();
 			// Index 0 to 3 are the real facings; the "none" picture is drawn only to clear the old
 			// arrow and never changes the facing.
 			if(dir <= 3) this.activeCharakter.setDirection(dir);
@@ -588,7 +590,9 @@ namespace PoRoBaDLLPC
 		private void paintResult(Coordinate coord, string result)
 		{
 			Coordinate tmpLoc = getRelTilePixel(getRelTileCoord(coord));
-			this.CreateGraphics().DrawString(result, font, MyBrushes.White, tmpLoc.getX(), tmpLoc.getY()-10.0f);
+			Graphics g = this.CreateGraphics();
+			g.DrawString(result, font, MyBrushes.White, tmpLoc.getX(), tmpLoc.getY()-10.0f);
+			g.Dispose();
 			iface.showMessage(map.getCharakterAt(coord).getName()+": "+result);
 			// Reading the mouse position asks the X server for an answer, which makes Mono send the
 			// label drawn above before the pause (Windows draws it at once).
@@ -776,6 +780,7 @@ namespace PoRoBaDLLPC
 			// The rectangle is inset by the pen width so that the wider turquoise pen stays inside
 			// its tile. An unknown value keeps a white pen of width 1.
 			g.DrawRectangle(pen, (coord.getX()-uL.getX())*Constants.TILE_PIXELS_H+pen.Width, (coord.getY()-uL.getY())*Constants.TILE_PIXELS_V+pen.Width, Constants.TILE_PIXELS_H-(pen.Width*2), Constants.TILE_PIXELS_V-(pen.Width*2));
+			pen.Dispose();
 		}
 
 		private Bitmap[] loadDirectionPics()

@@ -56,7 +56,7 @@ namespace PoRoBaDLLPC
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(0, 20)));
 
-      tempNode = root.gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0);
+      tempNode = root.gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(1, 10)));
       tempNode = tempNode.gSN(1);
       tempNode.addNode(new ReachNode(new Coordinate(1, 11)));
@@ -77,7 +77,7 @@ namespace PoRoBaDLLPC
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(1, 19)));
 
-      tempNode = root.gSN(0).gSN(0).gSN(0).gSN(0).gSN(0);
+      tempNode = root.gSN(0).gSN(0).gSN(0).gSN(0).gSN(0).gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(1, 7)));
       tempNode = tempNode.gSN(1);
       tempNode.addNode(new ReachNode(new Coordinate(1, 8)));
@@ -92,6 +92,8 @@ namespace PoRoBaDLLPC
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(1, 13)));
       tempNode = tempNode.gSN(0);
+      tempNode.addNode(new ReachNode(new Coordinate(2, 14)));
+      tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(2, 15)));
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(2, 16)));
@@ -100,7 +102,7 @@ namespace PoRoBaDLLPC
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(2, 18)));
 
-      tempNode = root.gSN(0).gSN(0).gSN(0);
+      tempNode = root.gSN(0).gSN(0).gSN(0).gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(1, 5)));
       tempNode = tempNode.gSN(1);
       tempNode.addNode(new ReachNode(new Coordinate(1, 6)));
@@ -198,6 +200,8 @@ namespace PoRoBaDLLPC
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(3, 8)));
       tempNode = tempNode.gSN(0);
+      tempNode.addNode(new ReachNode(new Coordinate(4, 9)));
+      tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(4, 10)));
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(5, 11)));
@@ -291,9 +295,9 @@ namespace PoRoBaDLLPC
       tempNode.addNode(new ReachNode(new Coordinate(7, 9)));
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(8, 9)));
-      tempNode.addNode(new ReachNode(new Coordinate(9, 10)));
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(8, 10)));
+      tempNode.addNode(new ReachNode(new Coordinate(9, 10)));
       tempNode = tempNode.gSN(0);
       tempNode.addNode(new ReachNode(new Coordinate(9, 11)));
       //3

@@ -153,8 +153,9 @@ namespace PoRoBaDLLPC
             if (roundsDone >= duration)
             {
                 msg += name + " affects " + linkedTo.getName() + " no more";
-                // Team is restored even when changeTeam is false.
-                linkedTo.restoreTeam();
+                // Only an effect that switched the team restores it.
+                if (changeTeam)
+                    linkedTo.restoreTeam();
                 linkedTo.setBasicArmor(linkedTo.getBasicArmor() - toUndoArmor);
                 linkedTo.setEvasionPoints(linkedTo.getEvasionPoints() - toUndoEP);
                 linkedTo.setMaxHP(linkedTo.getMaxHP() - toUndoMaxHP);
