@@ -96,7 +96,8 @@ public class DataExportTests : IDisposable {
         DataHandler.export(dat);
         // two tile pictures (the same one used on every tile counts once) and one detail picture
         Assert.Equal(4 + 2 * 1600 + 3600, new FileInfo(dat).Length);
-        Assert.True(DataExtractor.setNewPath(dat));
+        using (File.OpenRead(dat))                          // another reader holds the file: reading it still works
+            Assert.True(DataExtractor.setNewPath(dat));
 
         using (BinaryReader r = new BinaryReader(File.OpenRead(cam))) {
             Campaign c = Loader.loadCampaign(r);
@@ -131,6 +132,9 @@ public class DataExportTests : IDisposable {
             Assert.Equal("survive!", m.checkObjectives(1, chars, 10).getDescription());
             Assert.Null(m.checkObjectives(0, chars, 10));
         }
+        DataExtractor.close();
+        Assert.Equal(new Size(1, 1), DataExtractor.getTilePic(0).Size);
+        Assert.Equal(new Size(1, 1), DataExtractor.getDetailPic(0).Size);
     }
 
     [Fact]
@@ -158,7 +162,8 @@ public class DataExportTests : IDisposable {
         string path = Path.Combine(dir, "s.skn");
         skin.exportSkin(path);
         Assert.Equal(183240, new FileInfo(path).Length);
-        SkinLoader.loadSkin(path);
+        using (File.OpenRead(path))
+            SkinLoader.loadSkin(path);
         Bitmap move = SkinLoader.getPic(enmSkinElement.btnMove);
         Assert.Equal(new Size(60, 20), move.Size);
         Assert.Equal(Color.Red.ToArgb(), move.GetPixel(10, 10).ToArgb());

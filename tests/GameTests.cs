@@ -253,6 +253,35 @@ public class GameTests
     }
 
     [Fact]
+    public void ScrollTextWrapsAtItsWidthAndSpacesLinesByTheFont()
+    {
+        ScrollText t = new ScrollText("Wg Wg", new Point(0, 0), new Size(60, 40), 2, 3, pic(60, 40, Color.Black), null);
+        Assert.Equal(2, ((ArrayList)field(t, "msg")).Count);   // wrapped at 3 characters
+        using (Bitmap b = new Bitmap(60, 40))
+        using (Graphics g = Graphics.FromImage(b))
+            call(t, "OnPaint", new PaintEventArgs(g, t.Bounds));
+        Bitmap shown = (Bitmap)field(t, "pic");
+        int runs = 0;
+        bool before = false;
+        for (int y = 0; y < 40; y++) {
+            bool ink = false;
+            for (int x = 0; x < 60; x++)
+                ink |= shown.GetPixel(x, y).R > 100;
+            if (ink && !before)
+                runs++;
+            before = ink;
+        }
+        Assert.Equal(2, runs);                                 // the two lines do not touch
+    }
+
+    [Fact]
+    public void SemiTransBrightensBrightPicturesUpToWhite()
+    {
+        Bitmap b = Transpacity.createSemiTrans(pic(2, 2, Color.FromArgb(210, 10, 100)), null);
+        Assert.Equal(Color.FromArgb(255, 10, 150).ToArgb(), b.GetPixel(1, 1).ToArgb());
+    }
+
+    [Fact]
     public void MenuButtonOpensTheMenuAndExitStopsTheGame()
     {
         Form f = shownForm();
@@ -293,6 +322,26 @@ public class GameTests
         Assert.False(m.getSeen(2, 2, 0));                     // 6 tiles from it
         Assert.True(m.getVisited(2, 2, 0));
         Assert.Equal(4, a.getActionPoints());
+    }
+
+    [Fact]
+    public void NuPainterDrawsTilesOutOfSightAndNeverVisited()
+    {
+        Charakter a = charakter("a", 0, Color.Red);
+        Map m = smallMap(a, charakter("b", 1, Color.Blue));
+        a.startRound();
+        a.getLegalTargets(m);
+        a.moveTo(m, new Coordinate(2, 8));                    // (2,2) stays visited, out of sight; (11,2) was never visited
+        NuPainter p = new NuPainter();
+        Action<string, object> set = (name, v) => typeof(NuPainter).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(p, v);
+        set("map", m);
+        set("uL", new Coordinate(0, 0));
+        set("activeCharakter", a);
+        p.update();
+        ushort[][] row = (ushort[][])call(p, "getTileRow", 0, 2, (byte)0);
+        Assert.Equal(NuPainter.ColorToPixel555(Color.DarkGreen), row[2][0]);
+        Assert.Equal(0, row[11][0]);
+        p.Dispose();
     }
 
     [Fact]

@@ -62,7 +62,7 @@ namespace PoRoBaDLLPC
 			else
 			{
 				bmp = new Bitmap(Width, Height);
-				Graphics.FromImage(bmp).FillRectangle(MyBrushes.Gray, 0, 0, Width, Height);
+				using (Graphics g = Graphics.FromImage(bmp)) g.FillRectangle(MyBrushes.Gray, 0, 0, Width, Height);
 				return bmp;
 			}
 		}

@@ -77,9 +77,8 @@ namespace PoRoBaDLLPC
 		/// </summary>
 		public void rePaint()
 		{
-			// Paints directly via CreateGraphics instead of invalidating. The Graphics is not
-			// disposed here.
-			OnPaint(new PaintEventArgs(CreateGraphics(), Bounds));
+			// Paints directly via CreateGraphics instead of invalidating.
+			using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
 		}
 		
 		public void setChar(Charakter who)

@@ -73,7 +73,7 @@ namespace PoRoBaDLLPC
                 GC.Collect();
                 // If reading throws, the stream stays open and the picture lists are left partly
                 // filled, because the cached lists were cleared above.
-                Stream data=File.Open(nuDataFilePath, FileMode.Open);
+                Stream data=File.OpenRead(nuDataFilePath);
                 BinaryReader reader=new BinaryReader(data);
                 // File layout: two Int16 counts, then each tile as TILE_PIXELS_H*TILE_PIXELS_V
                 // Int32 pixels in row order, then the detail pictures. A 20x20 tile takes 1600
@@ -117,6 +117,8 @@ namespace PoRoBaDLLPC
         {
             tilePix.Clear();
             detailPix.Clear();
+            tilePixCount=0;
+            detailPixCount=0;
             System.GC.Collect();
         }
 

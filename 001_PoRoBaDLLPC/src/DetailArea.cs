@@ -54,9 +54,9 @@ namespace PoRoBaDLLPC
             if (bmp!=null) return bmp;
             else
             {
-                // The new bitmap is filled with gray; its Graphics is never disposed.
+                // The new bitmap is filled with gray.
                 bmp=new Bitmap(Width, Height);
-                Graphics.FromImage(bmp).FillRectangle(MyBrushes.Gray, 0, 0, Width, Height);
+                using (Graphics g=Graphics.FromImage(bmp)) g.FillRectangle(MyBrushes.Gray, 0, 0, Width, Height);
                 return bmp;
             }
         }
@@ -127,6 +127,7 @@ namespace PoRoBaDLLPC
                         gr2.Dispose();
                         gr.Dispose();
 
+                        if (pic!=backpic) pic.Dispose();
                         pic=nuPic2;
                         this.tile=tile;
                         // This assigns the field to itself, so it has no effect.
@@ -134,11 +135,11 @@ namespace PoRoBaDLLPC
                         rePaint();
                         return;
                     }
-				
-                gr.Dispose();
             }
+            gr.Dispose();
             this.tile=tile;
             this.tile.charakter=tile.charakter;
+            if (pic!=backpic) pic.Dispose();
             pic=nuPic;
             rePaint();
         }
@@ -161,7 +162,7 @@ namespace PoRoBaDLLPC
         {
             // sBtnChar must exist; rePaint throws if it is null.
             sBtnChar.rePaint();
-            OnPaint(new PaintEventArgs(this.CreateGraphics(), Bounds));
+            using (Graphics g=this.CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
             return;
         }
         #endregion paint

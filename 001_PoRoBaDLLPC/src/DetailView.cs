@@ -67,7 +67,7 @@ namespace PoRoBaDLLPC
             else
             {
                 bmp=new Bitmap(Width, Height);
-                Graphics.FromImage(bmp).FillRectangle(MyBrushes.RosyBrown, 0,0, Width, Height);
+                using (Graphics g=Graphics.FromImage(bmp)) g.FillRectangle(MyBrushes.RosyBrown, 0,0, Width, Height);
                 return bmp;
             }
         }
@@ -99,7 +99,7 @@ namespace PoRoBaDLLPC
             Graphics gr=Graphics.FromImage(pic);
             gr.DrawImage(backPic, 0,0);
 
-            // This larger font is created on every call and never disposed.
+            // This larger font is created on every call and disposed after drawing.
             Font font2=new Font(FontFamily.GenericSansSerif, 10.0F, FontStyle.Bold);
 
             //first name and team
@@ -119,9 +119,10 @@ namespace PoRoBaDLLPC
                 +"/"+who.getArmor(enmActionTypes.elemental)+")", font, brush, 80, 85);
 
             //displays the result
+            font2.Dispose();
             gr.Dispose();
             // The result is drawn immediately as well as being kept for OnPaint.
-            CreateGraphics().DrawImage(pic, 0, 0);
+            using (Graphics g=CreateGraphics()) g.DrawImage(pic, 0, 0);
         }
 		
         /// <summary>

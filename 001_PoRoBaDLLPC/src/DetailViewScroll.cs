@@ -79,7 +79,7 @@ namespace PoRoBaDLLPC
             gr.DrawImage(backPic, 0,0);
             gr.Dispose();
 
-            CreateGraphics().DrawImage(pic, 0, 0);
+            using (Graphics g=CreateGraphics()) g.DrawImage(pic, 0, 0);
         }
 		
         /// <summary>

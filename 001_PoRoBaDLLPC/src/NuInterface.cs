@@ -23,6 +23,7 @@ namespace PoRoBaDLLPC
             bmp = new Bitmap(Width, Height);
             Graphics g = Graphics.FromImage(bmp);
             g.FillRectangle(MyBrushes.RosyBrown, 0, 0, Width, Height);
+            g.Dispose();
             return bmp;
         }
 

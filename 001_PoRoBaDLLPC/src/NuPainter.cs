@@ -34,7 +34,7 @@ namespace PoRoBaDLLPC{
 		ushort[][] unvisitedPic;
 		ushort[][] greyPic;
 		ushort[][] tileRow;
-		ushort[]   blackTile;
+		ushort[]   blackTile = new ushort[Constants.TILE_PIXELS_H * Constants.TILE_PIXELS_V];
 		ushort[]   tmpUshort;
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace PoRoBaDLLPC{
 			int time =Environment.TickCount;
 			Bitmap line = new Bitmap(240, 240);
 			Graphics lineGraph = Graphics.FromImage(line);
-			lineGraph.DrawLine(new Pen(Color.Red), 0, 0, 240, 240);
+			using (Pen pen = new Pen(Color.Red)) lineGraph.DrawLine(pen, 0, 0, 240, 240);
 			Bitmap row = new Bitmap(240, 20);
 
 			ushort pixel;
@@ -82,17 +82,19 @@ namespace PoRoBaDLLPC{
                     x = 0;
 				}
 				lineGraph.DrawImage(row, 0, h * Constants.TILE_PIXELS_V);
-                CreateGraphics().DrawImage(row, 0, h * Constants.TILE_PIXELS_V);
+                using (Graphics screen = CreateGraphics()) screen.DrawImage(row, 0, h * Constants.TILE_PIXELS_V);
 			}
 			time = Environment.TickCount - time;
 			lineGraph.Dispose();
-            CreateGraphics().DrawImage(line, 0, 0);
+            using (Graphics screen = CreateGraphics()) screen.DrawImage(line, 0, 0);
+			row.Dispose();
+			line.Dispose();
 		}
 
 		/// <summary>
 		/// Builds one screen row of tiles for the given team: seen tiles show their unit, else
 		/// their object, else bare ground; never-visited tiles are black. A visited but unseen tile
-		/// leaves its slot null.
+		/// shows its object or bare ground, but no unit.
 		/// </summary>
 		private ushort[][] getTileRow(int x, int row, byte team)
 		{
@@ -116,6 +118,10 @@ namespace PoRoBaDLLPC{
 						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row));
 				}else if(!map.getVisited(x + i, row, team))
 					retVal[i] = blackTile;
+				else if(n != null)
+					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), n.getPic(), true);
+				else
+					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row));
 			}
 			return retVal;
 		}

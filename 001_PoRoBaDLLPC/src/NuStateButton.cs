@@ -47,9 +47,11 @@ namespace PoRoBaDLLPC
 
 		/// <summary>
 		/// A missing pressed-state picture falls back to the normal one; the caller's array is
-		/// changed and returned, not copied.
+		/// changed and returned, not copied, unless it holds only the normal picture.
 		/// </summary>
 		private Bitmap[] createStatePic(Bitmap[] pic){
+			if(pic.Length < 2)
+				return createStatePic(pic[0]);
 			if(pic[1] == null)
 				pic[1] = pic[0];
 			return pic;
@@ -87,7 +89,7 @@ namespace PoRoBaDLLPC
 		/// </summary>
 		public void rePaint() {
 			if(Visible)
-				OnPaint(new PaintEventArgs(CreateGraphics(), Bounds));
+				using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
 		}
 		public bool toggleState() {
 			state = !state;

@@ -72,9 +72,8 @@ namespace PoRoBaDLLPC
 
         protected void rePaint()
         {
-            // Paints directly through a new Graphics each time, which is never disposed, instead
-            // of invalidating the control.
-            OnPaint(new PaintEventArgs(this.CreateGraphics(), Bounds));
+            // Paints directly through a new Graphics each time instead of invalidating the control.
+            using (Graphics g=this.CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
             return;
         }
         #endregion paint

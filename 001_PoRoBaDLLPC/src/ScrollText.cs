@@ -25,12 +25,12 @@ namespace PoRoBaDLLPC
     #region --Constructors-----------------------------
     public ScrollText(string text, Point location, System.Drawing.Size size, short lineCount, short charCount, Bitmap backPic, Control parent)
     {
+      this.charCount = charCount;
       msg = splitText(text);
       Location = location;
       Size = size;
       this.backPic = createPic(backPic);
       this.lineCount = lineCount;
-      this.charCount = charCount;
       Parent = parent;
     }
     #endregion
@@ -47,19 +47,20 @@ namespace PoRoBaDLLPC
     }
     protected override void OnPaint(PaintEventArgs e)
     {
+      if (pic != null) pic.Dispose();
       pic = new Bitmap(backPic);
       Graphics g = Graphics.FromImage(pic);
       if (msg.Count > 1)
       {
         for (int i = first; i < first + lineCount; i++)
           if (i < msg.Count)
-            g.DrawString((string)msg[i], font, brush, 1, (_FontHeight) * (i - first));
+            g.DrawString((string)msg[i], font, brush, 1, font.Height * (i - first));
       }
       else g.DrawString(msg[0].ToString(), font, brush, 1, 1);
       g.Dispose();
       e.Graphics.DrawImage(pic, 0, 0);
     }
-    private void rePaint() { OnPaint(new PaintEventArgs(CreateGraphics(), Bounds)); }
+    private void rePaint() { using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds)); }
 
     public void addText(string addText)
     {

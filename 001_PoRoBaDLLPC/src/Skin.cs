@@ -22,7 +22,7 @@ namespace PoRoBaDLLPC
        new SkinElement(40,40),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),
        new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20),new SkinElement(20,20)
       };
-      Stream stream = File.Open(path, FileMode.Open);
+      Stream stream = File.OpenRead(path);
       using (BinaryReader inFile = new BinaryReader(stream))
       {
         for (int index = 0; index < se.Length; index++)

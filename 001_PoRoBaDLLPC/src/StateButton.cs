@@ -126,7 +126,7 @@ namespace PoRoBaDLLPC
         {
             // Paints directly with a new Graphics instead of invalidating, so the drawing happens
             // at once.
-            OnPaint(new PaintEventArgs(CreateGraphics(), Bounds));
+            using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
         }
 
         public bool toggleState()
@@ -136,7 +136,7 @@ namespace PoRoBaDLLPC
                 fromTop = 5;
             else
                 fromTop = 3;
-            OnPaint(new PaintEventArgs(CreateGraphics(), Bounds));
+            using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
             return state;
         }
 
@@ -147,7 +147,7 @@ namespace PoRoBaDLLPC
                 fromTop = 5;
             else
                 fromTop = 3;
-            OnPaint(new PaintEventArgs(CreateGraphics(), Bounds));
+            using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, Bounds));
         }
 
         private short getPicNum()

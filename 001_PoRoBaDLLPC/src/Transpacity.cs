@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -50,8 +51,7 @@ namespace PoRoBaDLLPC
         }
 
         /// <summary>
-        /// Brightens red and blue by 50 per pixel; Color.FromArgb throws if a channel would exceed
-        /// 255, e.g. red 210.
+        /// Brightens red and blue by 50 per pixel, up to 255; e.g. red 210 becomes 255.
         /// </summary>
         public static Bitmap createSemiTrans(Bitmap pic, Bitmap backPic)
         {
@@ -67,7 +67,7 @@ namespace PoRoBaDLLPC
                     x = (byte)(c.R + 50);
                     y = c.G;
                     z = c.B;
-                    c = Color.FromArgb(c.R + 50, c.G, c.B + 50);
+                    c = Color.FromArgb(Math.Min(c.R + 50, 255), c.G, Math.Min(c.B + 50, 255));
                     help.SetPixel(m, n, c);
                 }
             return help;

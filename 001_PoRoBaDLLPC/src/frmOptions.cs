@@ -34,7 +34,7 @@ namespace PoRoBaDLLPC
             Visible = true;
             Invalidate();
             // Paints at once rather than waiting for the queued paint from Invalidate.
-            OnPaint(new PaintEventArgs(CreateGraphics(), new Rectangle(Left, Top, Width, Height)));
+            using (Graphics g = CreateGraphics()) OnPaint(new PaintEventArgs(g, new Rectangle(Left, Top, Width, Height)));
         }
         public void hide()
         {
