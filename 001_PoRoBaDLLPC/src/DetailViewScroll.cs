@@ -33,7 +33,7 @@ namespace PoRoBaDLLPC
             else
             {
                 bmp=new Bitmap(Width, Height);
-                Graphics.FromImage(bmp).FillRectangle(MyBrushes.RosyBrown, 0, 0, Width, Height);
+                using (Graphics g=Graphics.FromImage(bmp)) g.FillRectangle(MyBrushes.RosyBrown, 0, 0, Width, Height);
                 return bmp;
             }
         }

@@ -41,7 +41,7 @@ namespace PoRoBaDLLPC
       else
       {
         bmp = new Bitmap(Width, Height);
-        Graphics.FromImage(bmp).FillRectangle(MyBrushes.DS, 0, 0, Width, Height);
+        using (Graphics g = Graphics.FromImage(bmp)) g.FillRectangle(MyBrushes.DS, 0, 0, Width, Height);
         return bmp;
       }
     }
