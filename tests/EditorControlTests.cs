@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -64,6 +65,31 @@ public class EditorControlTests : IDisposable {
 				for (int x = 0; x < 20; x++)
 					Assert.Equal(Color.FromArgb(i % 2 * 20 + x, i / 2 * 20 + y, 7).ToArgb(), argb(piece, x, y));
 		}
+	}
+
+	[Fact]
+	public void TilePicShowerPicksEditsAndDeletesTheImageClickedInAScrolledList() {
+		// two columns and three rows of tiles above the buttons, ten images
+		TilePicShower shower = new TilePicShower(56, 80, true);
+		ArrayList images = new ArrayList();
+		for (int i = 0; i < 10; i++)
+			images.Add(new GAPIimageSaver(20, 20, new string[] { picture("p" + i, 20, Color.Red) }));
+		shower.setImages(images);
+		int changes = 0;
+		shower.PixChanged += delegate { changes++; };
+		Driver.get<VScrollBar>(shower, "scrollBar").Value = 2;
+		// the bottom row shown starts with image 8
+		Driver.call(shower, "TilePicShower_MouseDown", shower, new MouseEventArgs(MouseButtons.Left, 1, 5, 45, 0));
+		Assert.Equal(8, shower.getSelectedIndex());
+		Assert.True(shower.getSelectedImage().equals((GAPIimageSaver)images[8]));
+
+		Driver.whenModal(f => Driver.get<Button>(f, "butDone").PerformClick());  // edited, left as it was
+		Driver.call(shower, "TilePicShower_DoubleClick", shower, EventArgs.Empty);
+		Assert.Equal(new[] { 10, 1 }, new[] { shower.getImages().Count, changes });
+		Driver.call(shower, "deleteSelectedButton_Click", null, EventArgs.Empty);
+		Assert.DoesNotContain(shower.getImages().ToArray(), o => ((GAPIimageSaver)o).equals((GAPIimageSaver)images[8]));
+		Assert.Equal(9, shower.getImages().Count);
+		shower.Dispose();
 	}
 
 	private class ClickableZone : HitZoneSelector {

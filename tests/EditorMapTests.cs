@@ -325,6 +325,18 @@ public class EditorMapTests : IDisposable {
 	}
 
 	[Fact]
+	public void MapCreatorFillsOnlyTilesOfTheClickedPicture() {
+		MapCreator mc = creator(4, 3);
+		c<ListBox>(mc, "tileTypesListBox").SelectedIndex = 0;
+		c<RadioButton>(mc, "rbSelectedTile").Checked = true;
+		stroke(mc, "rbSingle", 1, 1);  // one tile of grass's first picture on a blank map
+		c<TilePicShower>(mc, "boundPixShower").setSelection(1);
+		stroke(mc, "rbFill", 1, 1);
+		Assert.Equal("....|.#..|....|", light());
+		Assert.Null(editor.tiles[0, 0].tileType);
+	}
+
+	[Fact]
 	public void MapCreatorUndoStopsAtTheOldestKeptStroke() {
 		MapCreator mc = creator(20, 3);
 		c<ListBox>(mc, "tileTypesListBox").SelectedIndex = 0;
@@ -336,6 +348,15 @@ public class EditorMapTests : IDisposable {
 			key(mc, Keys.Control | Keys.Z);
 		// the ring keeps MAX_UNDOS - 2 strokes to undo
 		Assert.Equal(new string('#', 9) + new string('.', 11), light().Substring(0, 20));
+	}
+
+	[Fact]
+	public void MapCreatorRefusesAnObjectiveWithAnEmptyNumberField() {
+		MapCreator mc = creator(4, 4);
+		c<TextBox>(mc, "objectiveSurviveTime").Text = "";
+		Driver.whenModal(f => f.Close());
+		Driver.call(mc, "butAssignObjectiveToTeam_Click", null, EventArgs.Empty);
+		Assert.Empty(c<ListBox>(mc, "team1ObjectivesListBox").Items);
 	}
 
 	[Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using MiviTro;
 using Xunit;
 
@@ -44,6 +45,28 @@ public class RichTextTests {
         copy.update();
         Assert.Equal(blue, ((GAPIcolorSaver)copy.colors[0]).getColor());
         Assert.Equal(red, ((GAPIcolorSaver)text.colors[0]).getColor());
+    }
+
+    [Fact]
+    public void creatorScrollsWithinALoweredPreviewAndClearsTheTextAsTyped() {
+        GAPIrichTextSaver text = new GAPIrichTextSaver();
+        text.fonts.Add(new GAPIfontSaver("stand-in.pft"));
+        text.colors.Add(new GAPIcolorSaver(new Color[] { Color.Red }));
+        text.taggedText = "<fnt|0><col|0>old";
+        RichTextCreator creator = new RichTextCreator(text);
+        // the text scrolled in from below the frame, then the preview made lower
+        VScrollBar bar = Driver.get<VScrollBar>(creator, "resultScrollBar");
+        bar.Value = bar.Minimum;
+        Driver.call(creator, "resultScrollBar_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value));
+        Driver.get<NumericUpDown>(creator, "resultHeight").Value = 100;
+        Driver.call(creator, "invokedScrolling");  // the next animation frame
+        Assert.InRange(bar.Value, bar.Minimum, bar.Maximum);
+
+        TextBox input = Driver.get<TextBox>(creator, "textInput");
+        input.Text = "<col|0>new words";  // no preview drawn since
+        Driver.call(creator, "butClear_Click", null, EventArgs.Empty);
+        Assert.Equal("new words", input.Text);
+        creator.Dispose();
     }
 
     [Fact]

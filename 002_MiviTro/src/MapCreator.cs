@@ -1304,7 +1304,10 @@ namespace MiviTro {
 		/// updates the undo buffer.
 		/// </summary>
 		public void selectingEnded() {
-			updateUndoBuffer();
+			// select mode changes nothing, so there is no new state to keep
+			if(!rbSelect.Checked) {
+				updateUndoBuffer();
+			}
 		}
 
 		/// <summary>
@@ -1318,8 +1321,8 @@ namespace MiviTro {
 				// show some information...
 				string descriptor = "At selection:\n\n";
 
-				// Select mode only describes the tile and changes nothing, yet the undo buffer is
-				// still updated by selectingEnded.
+				// Select mode only describes the tile and changes nothing, so selectingEnded keeps
+				// no undo state for it.
 				if(dataSource.tiles[x,y].tileType != null) {
 					descriptor = descriptor + "TileType:\n--------------\n" + dataSource.tiles[x,y].tileType.getDescription();
 				}
@@ -1518,9 +1521,9 @@ namespace MiviTro {
 				return;
 			}
 			// 2) if we replace something...
-			//    compare the images..
-			if(dataSource.tiles[myCoord.x, myCoord.y].image != null
-				&& !dataSource.tiles[myCoord.x, myCoord.y].image.equals(toReplace)) {
+			//    compare the images (an empty tile is different, too)..
+			if(toReplace != null
+				&& (dataSource.tiles[myCoord.x, myCoord.y].image == null || !dataSource.tiles[myCoord.x, myCoord.y].image.equals(toReplace))) {
 					return;
 			}
 
@@ -1721,7 +1724,11 @@ namespace MiviTro {
 					}
 				}
 			}
+			Image old = mapOverview.Image;
 			mapOverview.Image = (Image) image;
+			if(old != null) {
+				old.Dispose();
+			}
 		}
 		#endregion
 
@@ -1768,11 +1775,16 @@ namespace MiviTro {
 			o.sufficient = objectiveSufficient.Checked;
 			o.hidden = objectiveHidden.Checked;
 			// Only objectiveKillCharakX has a validating handler. The other number fields are
-			// parsed as typed, and a non-numeric entry makes Parse throw here.
-			o.moriturusPlace = new CoordinateSaver(Int16.Parse(objectiveKillCharakX.Text), Int16.Parse(objectiveKillCharakY.Text));
-			o.morituriTeam = (byte)objectiveKillTeamSelector.SelectedIndex;
-			o.goal = new CoordinateSaver(Int16.Parse(objectiveReachTileX.Text), Int16.Parse(objectiveReachTileY.Text));
-			o.surviveTime = Int32.Parse(objectiveSurviveTime.Text);
+			// parsed as typed, so a non-numeric or too large entry is refused here.
+			try {
+				o.moriturusPlace = new CoordinateSaver(Int16.Parse(objectiveKillCharakX.Text), Int16.Parse(objectiveKillCharakY.Text));
+				o.morituriTeam = (byte)objectiveKillTeamSelector.SelectedIndex;
+				o.goal = new CoordinateSaver(Int16.Parse(objectiveReachTileX.Text), Int16.Parse(objectiveReachTileY.Text));
+				o.surviveTime = Int32.Parse(objectiveSurviveTime.Text);
+			} catch {
+				MessageBox.Show("please enter whole numbers only!");
+				return;
+			}
 			// The type codes are 0 kill character, 1 kill team, 2 reach tile and 3 survive.
 			// updateObjectiveWidgets maps them back the same way.
 			if(rbObjectiveKillCharak.Checked) {

@@ -759,12 +759,14 @@ namespace MiviTro
  
 			Graphics		graph= Graphics.FromImage(print);
 
+			SolidBrush		back= new SolidBrush(this.resultPanel.BackColor);
 			graph.FillRectangle(
-				new SolidBrush(this.resultPanel.BackColor),
+				back,
 				0,0, resultPanel.Width, resultPanel.Height);
+			back.Dispose();
 			// The border sits one pixel outside the area, so it never covers drawn text.
 			graph.DrawRectangle(
-				new Pen(Brushes.Black),
+				Pens.Black,
 				robber.X-1, robber.Y-1, robber.Width+2, robber.Height+2);
 			this.richTextSaver.paintYourselfAt(
 				graph,
@@ -776,6 +778,7 @@ namespace MiviTro
 			graph = resultPanel.CreateGraphics();
 			graph.DrawImageUnscaled(print, 0, 0);
 			graph.Dispose();
+			print.Dispose();
 		}
 		
 		private void butAnimate_Click(object sender, System.EventArgs e)
@@ -816,8 +819,9 @@ namespace MiviTro
 			{
 				this.yOffset--;
 				// Value outside the scrollbar range throws, so the bar stops following once the
-				// offset passes Maximum (8000) while the text keeps scrolling.
-				if (-this.yOffset < this.resultScrollBar.Maximum)
+				// offset passes Maximum (8000), or while it is below a Minimum raised by a lower
+				// preview height, while the text keeps scrolling.
+				if (-this.yOffset >= this.resultScrollBar.Minimum && -this.yOffset < this.resultScrollBar.Maximum)
 				{
 					this.resultScrollBar.Value = -this.yOffset;
 				}
@@ -849,10 +853,12 @@ namespace MiviTro
 			if (e.Index<0)
 				return;
 			GAPIimageSaver is2= (GAPIimageSaver)(((ListBox)sender).Items[e.Index]);
+			Bitmap copy= new Bitmap(is2.getBitmap());
 			e.Graphics.DrawImage(
-				new Bitmap(is2.getBitmap()),
+				copy,
 				e.Bounds.X, e.Bounds.Y,
 				24, 24);
+			copy.Dispose();
 			e.Graphics.DrawString(
 				Path.GetFileName(Path.GetFileName(is2.PicPaths[0])),
 				e.Font,
@@ -940,7 +946,8 @@ namespace MiviTro
 
 			// The untagged text is taken before the font, image and colour lists are cleared,
 			// since every tag indexes into those lists and none may be left pointing at an emptied
-			// list.
+			// list. The text is taken as typed, also when no preview was drawn since.
+			this.richTextSaver.taggedText = this.textInput.Text;
 			this.textInput.Text = this.richTextSaver.getTextUntagged();
 			this.richTextSaver.taggedText = this.richTextSaver.getTextUntagged();
 

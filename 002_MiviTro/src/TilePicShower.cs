@@ -190,7 +190,7 @@ namespace MiviTro {
 		private void repaint() {
 
 			//is selected in image-ArrayList?
-			if(coordinateToIndex(selected.x, selected.y) >= images.Count) {
+			if(coordinateToIndex(selected.x, selected.y - scrollBar.Value) >= images.Count) {
 				selected.x = -1;
 				selected.y = -1;
 			}
@@ -202,11 +202,11 @@ namespace MiviTro {
 			if(changeable) {
 				// Only the tile area is erased; the scroll bar and button strip are left alone.
 				g.FillRectangle(
-				  new SolidBrush(System.Drawing.Color.White), 0, 0,
+				  Brushes.White, 0, 0,
 				  (this.Width - SCROLLBAR_WIDTH), (this.Height- BUTTON_HEIGHT));
 			} else {
 				g.FillRectangle(
-				  new SolidBrush(System.Drawing.Color.White), 0, 0,
+				  Brushes.White, 0, 0,
 				  (this.Width - SCROLLBAR_WIDTH), (this.Height));
 			}
 
@@ -238,7 +238,7 @@ namespace MiviTro {
 			{
 
 				g.DrawRectangle(
-					new Pen(System.Drawing.Color.Yellow),
+					Pens.Yellow,
 					selected.x*(int)Constants.TILE_SIZE,
 					(selected.y - scrollBar.Value)*(int)Constants.TILE_SIZE,
 					(int)Constants.TILE_SIZE - 1,
@@ -268,7 +268,7 @@ namespace MiviTro {
 				return -1;
 			}
 
-			return coordinateToIndex(selected.x, selected.y);
+			return coordinateToIndex(selected.x, selected.y - scrollBar.Value);
 		}
 
 		//returns the selected image as gapiImageSaver
@@ -276,7 +276,7 @@ namespace MiviTro {
 			if (selected.x < 0 || selected.y < 0) {
 				return null;
 			}
-			return ((GAPIimageSaver)images[coordinateToIndex(selected.x, selected.y)]).Clone();
+			return ((GAPIimageSaver)images[coordinateToIndex(selected.x, selected.y - scrollBar.Value)]).Clone();
 		}
 
 		//returns any image
@@ -341,14 +341,15 @@ namespace MiviTro {
 		private void TilePicShower_MouseDown(object sender, MouseEventArgs e) {
 
 			int x = e.X / (int)Constants.TILE_SIZE;
-			int y = e.Y / (int)Constants.TILE_SIZE + this.scrollBar.Value;
+			int y = e.Y / (int)Constants.TILE_SIZE;
 
 			if(coordinateToIndex(x, y) >= images.Count) {
 				return;
 			}
 
+			// the selection keeps its row counted from the top of the list, not of the view
 			this.selected.x = (short)x;
-			this.selected.y = (short)y;
+			this.selected.y = (short)(y + this.scrollBar.Value);
 
 			int idx = coordinateToIndex(x, y);
 			GAPIimageSaver image = (GAPIimageSaver)images[idx];
@@ -397,7 +398,7 @@ namespace MiviTro {
 				return;
 			}
 
-			if(coordinateToIndex(x, y) >= images.Count) {
+			if(coordinateToIndex(x, y - scrollBar.Value) >= images.Count) {
 				return;
 			}
 
@@ -407,16 +408,16 @@ namespace MiviTro {
 
 			// The dialog opens preloaded with the selected image, so this edits it rather than
 			// creating a new one.
-			imageCreator.reset((GAPIimageSaver)images[coordinateToIndex(x,y)]);
+			imageCreator.reset((GAPIimageSaver)images[coordinateToIndex(x, y - scrollBar.Value)]);
 
 			if(imageCreator.ShowDialog() == DialogResult.OK) {
 
 				GAPIimageSaver newImage = imageCreator.getGAPIimageSaver();
 
 
-				//search for double!
+				//search for double! (the edited image itself is no double)
 				for(int i = 0; i < images.Count; i++) {
-					if(newImage.equals((GAPIimageSaver)images[i])) {
+					if(i != coordinateToIndex(x, y - scrollBar.Value) && newImage.equals((GAPIimageSaver)images[i])) {
 						images.RemoveAt(i);
 						MessageBox.Show("this image was already listed!");
 						return;
@@ -424,7 +425,7 @@ namespace MiviTro {
 				}
 
 				//its not listed, yet .. so lets add
-				images[coordinateToIndex(x,y)] = newImage;
+				images[coordinateToIndex(x, y - scrollBar.Value)] = newImage;
 				this.OnPixChanged();
 
 			}
@@ -471,7 +472,7 @@ namespace MiviTro {
 				return;
 			}
 
-			images.RemoveAt(coordinateToIndex(selected.x, selected.y));
+			images.RemoveAt(coordinateToIndex(selected.x, selected.y - scrollBar.Value));
 
 			this.OnPixChanged();
 			repaint();
@@ -519,6 +520,7 @@ namespace MiviTro {
 				}
 
 			}
+			splitImageCreater.Dispose();
 
 			// Fires and repaints even when the dialog was cancelled.
 			this.OnPixChanged();
