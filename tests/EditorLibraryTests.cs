@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using MiviTro;
 using Xunit;
@@ -94,6 +96,21 @@ public class EditorLibraryTests : IDisposable {
 		Assert.Equal(6, editor.library.tempEffex.Count);
 		Assert.Equal(2, editor.library.graphicObjects.Count);
 		Assert.Equal(6, c<ListBox>("teStatListBox").Items.Count);
+	}
+
+	[Fact]
+	public void LibraryFileWithAForeignTypeIsRefusedLikeACorruptOne() {
+		string pol = Path.Combine(dir, "foreign.pol");
+		Library foreign = new Library();
+		foreign.tempEffex.Add(new Version(1, 0));
+		using (Stream s = File.Create(pol))
+			new BinaryFormatter().Serialize(s, foreign);
+		foreach (string menu in new string[] { "menuPointLoadLibrary", "menuPointAddLibrary" }) {
+			Driver.chooseFile(c<OpenFileDialog>("loadLibraryDialog"), pol);
+			Assert.Throws<SerializationException>(() => c<MenuItem>(menu).PerformClick());
+			Assert.Same(library, editor.library);
+			Assert.Empty(library.tempEffex);
+		}
 	}
 
 	[Fact]
@@ -217,13 +234,14 @@ public class EditorLibraryTests : IDisposable {
 		Assert.False(c<CheckBox>("actionsHeals").Checked);
 		Assert.Equal(3, ((ActionSaver)library.actions[1]).maxHpHealing);
 
-		// a typed number is an unsaved change: declining the warning keeps it, accepting drops it
+		// a typed number is an unsaved change: declining the warning keeps it (and the renamed
+		// action stays selected), accepting drops it
 		type("actionsApCost", "7");
+		text("actionsName", "big bite");
 		Driver.whenModal(f => f.DialogResult = DialogResult.Cancel);
 		select("actionsListBox", 1);
 		Assert.Equal(0, c<ListBox>("actionsListBox").SelectedIndex);
 		Assert.Equal("7", c<NumericUpDown>("actionsApCost").Text);
-		text("actionsName", "big bite");
 		click("butActionModify");
 		Assert.Equal(7, bite.apCost);
 		Assert.Equal("big bite heal", string.Join(" ", c<ListBox>("actionsListBox").Items.Cast<object>()));

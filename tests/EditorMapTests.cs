@@ -92,6 +92,10 @@ public class EditorMapTests : IDisposable {
 		select("mapEventsListbox", 1);
 		Assert.Equal("hit", c<Label>("mapEventSelectedAction").Text);
 		c<TextBox>("mapEventName").Text = "well";
+		// declining the warning goes back to the renamed event, not to the one clicked
+		Driver.whenModal(f => f.DialogResult = DialogResult.Cancel);
+		select("mapEventsListbox", 0);
+		Assert.Equal(1, c<ListBox>("mapEventsListbox").SelectedIndex);
 		click("butModifyMapEvent_Click");
 		Assert.Equal("well", spring.name);
 		Assert.Equal("well", c<ListBox>("mapEventsListbox").Items[1].ToString());
@@ -138,6 +142,8 @@ public class EditorMapTests : IDisposable {
 		select("heroItemVirtues", 1);
 		click("butHeroItemRemoveVirtue_Click");
 		click("butHeroItemAdd_Click");
+		c<TextBox>("heroItemName").Text = "shield";
+		click("butHeroItemAdd_Click");
 		HeroItemSaver sword = (HeroItemSaver)lib.heroItems[0];
 		HeroItemSaver.HeroItemVirtue virtue = (HeroItemSaver.HeroItemVirtue)sword.virtues[0];
 		Assert.Equal(new object[] { 1, ItemEffect.sharpDamageChange, (short)3, HeroItemType.armor },
@@ -145,11 +151,16 @@ public class EditorMapTests : IDisposable {
 
 		select("heroItemsListBox", 0);
 		Assert.Single(c<ListBox>("heroItemVirtues").Items);
+		// declining the warning goes back to the renamed item, not to the one clicked
+		c<TextBox>("heroItemName").Text = "blade";
+		Driver.whenModal(f => f.DialogResult = DialogResult.Cancel);
+		select("heroItemsListBox", 1);
+		Assert.Equal(0, c<ListBox>("heroItemsListBox").SelectedIndex);
 		c<ComboBox>("heroItemType").SelectedIndex = (int)HeroItemType.weapon;
 		click("butHeroItemModify_Click");
-		Assert.Equal(HeroItemType.weapon, sword.type);
+		Assert.Equal(new object[] { "blade", HeroItemType.weapon, "shield" }, new object[] { sword.name, sword.type, lib.heroItems[1].ToString() });
 		click("butDeleteHeroItem_Click");
-		Assert.Empty(lib.heroItems);
+		Assert.Equal("shield", Assert.Single(lib.heroItems).ToString());
 	}
 
 	[Fact]
@@ -183,6 +194,27 @@ public class EditorMapTests : IDisposable {
 		Assert.Equal("king arthur", arthur.name);
 		click("butDeleteHero_Click");
 		Assert.Empty(lib.heroes);
+	}
+
+	[Fact]
+	public void HeroWithoutBaseCharakterLoadsAndARefusedHeroStaysUnsaved() {
+		HeroSaver ghost = new HeroSaver(), percival = new HeroSaver();
+		ghost.name = "ghost";
+		percival.name = "percival";
+		percival.basicCharakter = orc;
+		lib.heroes.Add(ghost);
+		lib.heroes.Add(percival);
+		Driver.call(editor, "refreshLists");
+		select("heroesListBox", 0);
+		Assert.Equal("- none selected -", c<Label>("heroBaseCharakter").Text);
+
+		c<TextBox>("heroName").Text = "lancelot";
+		Driver.whenModal(f => f.Close());
+		click("butAddAsNewHero_Click");  // refused: no base charakter
+		string asked = null;
+		Driver.whenModal(f => { asked = f.Text; f.DialogResult = DialogResult.Cancel; });
+		select("heroesListBox", 1);
+		Assert.Equal(new object[] { "warning", "lancelot", 2 }, new object[] { asked, c<TextBox>("heroName").Text, lib.heroes.Count });
 	}
 
 	[Fact]

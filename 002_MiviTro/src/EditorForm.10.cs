@@ -232,7 +232,11 @@ namespace MiviTro{
         }
         private void btnStart_Click(object sender, EventArgs e) {
             // Depends on butLoadCampaign_Click having stored a full path in the Tag. If no
-            // campaign was loaded, Tag is null and this line throws.
+            // campaign was loaded, Tag is null and there is nothing to start.
+            if (txtCamPath.Tag == null) {
+                MessageBox.Show("please select a campaign first!");
+                return;
+            }
             CAMPAIGN_FILE_PATH=txtCamPath.Tag.ToString();
             DATA_FILE_PATH = Path.GetDirectoryName(txtCamPath.Tag.ToString()) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(txtCamPath.Tag.ToString()) + ".dat";
             LOAD_MAP_NUMBER = (int)testMapSelector.Value;
@@ -242,25 +246,28 @@ namespace MiviTro{
                 Console.WriteLine("Loading DataObject was successfull: " + PoRoBaDLLPC.DataExtractor.setNewPath(DATA_FILE_PATH));
                 Stream fs= File.OpenRead(CAMPAIGN_FILE_PATH);
                 BinaryReader br = new BinaryReader(fs);
-                // The campaign header has to be read first. The maps follow it in the same stream
-                // in file order.
-                PoRoBaDLLPC.Campaign c = PoRoBaDLLPC.Loader.loadCampaign(br);
-                Console.WriteLine(c.getDescription());
-                PoRoBaDLLPC.Map m=null;
-                // Maps are read one after another and only the last one read is kept. So
-                // LOAD_MAP_NUMBER is 1-based: 3 reads maps 1, 2 and 3 and runs map 3. A value of 0
-                // leaves m null.
-                for(int i=0;i<LOAD_MAP_NUMBER;i++){
-                    m = PoRoBaDLLPC.Loader.loadMap(br);
+                try {
+                    // The campaign header has to be read first. The maps follow it in the same stream
+                    // in file order.
+                    PoRoBaDLLPC.Campaign c = PoRoBaDLLPC.Loader.loadCampaign(br);
+                    Console.WriteLine(c.getDescription());
+                    PoRoBaDLLPC.Map m=null;
+                    // Maps are read one after another and only the last one read is kept. So
+                    // LOAD_MAP_NUMBER is 1-based: 3 reads maps 1, 2 and 3 and runs map 3. A value of 0
+                    // leaves m null.
+                    for(int i=0;i<LOAD_MAP_NUMBER;i++){
+                        m = PoRoBaDLLPC.Loader.loadMap(br);
+                    }
+                    m.buildUp(null, null, null, null);
+                    Console.WriteLine("Loading map is finished!");
+                    // One flag per team, four teams. All of them are set to true.
+                    bool[] res = new bool[4] { true, true, true, true };
+                    m.getAllCharakters();
+                    game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), res, PoRoBaTest);
+                } finally {
+                    br.Close();
+                    fs.Close();
                 }
-                m.buildUp(null, null, null, null);
-                Console.WriteLine("Loading map is finished!");
-                // One flag per team, four teams. All of them are set to true.
-                bool[] res = new bool[4] { true, true, true, true };
-                m.getAllCharakters();
-                game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), res, PoRoBaTest);
-                br.Close();
-                fs.Close();
                 game.start();
             }else{
                 if(!File.Exists(DATA_FILE_PATH))
@@ -317,20 +324,22 @@ namespace MiviTro{
             if (mapEventsListbox.SelectedIndex < 0)
                 return;
 
-            // Unsaved edits: if the user cancels, the selection is moved back to the entry whose
-            // name matches the name field. Setting the state to 2 tells the re-entrant call that
-            // this programmatic change must not reload the form.
+            // Unsaved edits: if the user cancels, the selection is moved back to the entry the
+            // form was loaded from, which the list's Tag keeps, or to none if it is no longer
+            // listed. Setting the state to 2 tells the re-entrant call that this programmatic
+            // change must not reload the form.
             if (changedMapEvent == 1)
             {
                 if (MessageBox.Show(this, "all changes will be lost!\nok?", "warning", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     for(int i=0;i<mapEventsListbox.Items.Count;i++){
-                        if(((MapEventSaver)mapEventsListbox.Items[i]).name.Equals(mapEventName.Text)){
+                        if(mapEventsListbox.Items[i] == mapEventsListbox.Tag){
                             changedMapEvent = 2;
                             mapEventsListbox.SelectedIndex=i;
                             return;
                         }
                     }
+                    mapEventsListbox.SelectedIndex = -1;
                     return;
                 }
             }
@@ -391,6 +400,7 @@ namespace MiviTro{
             else{
                 mapEventCharakter.Checked = true;
             }
+            mapEventsListbox.Tag = mes;
 
             changedMapEvent = 0;
         }
@@ -553,8 +563,9 @@ namespace MiviTro{
             {
                 his.virtues.Add(heroItemVirtues.Items[i]);
             }
-            heroItemsListBox.Invalidate();
             changedHeroItem = 0;
+            // set again, so the list shows a changed name
+            heroItemsListBox.Items[heroItemsListBox.SelectedIndex] = his;
         }
         private void butDeleteHeroItem_Click(object sender, EventArgs e) {
             if (heroItemsListBox.SelectedItem == null)
@@ -568,20 +579,21 @@ namespace MiviTro{
             if (heroItemsListBox.SelectedIndex < 0)
                 return;
             // This is the same cancel-and-revert handshake as for map events. The revert finds the
-            // item by name, so with duplicate names the first match is selected.
+            // item the form was loaded from by the list's Tag.
             if (changedHeroItem == 1)
             {
                 if (MessageBox.Show(this, "all changes will be lost!\nok?", "warning", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     for (int i = 0; i < heroItemsListBox.Items.Count; i++)
                     {
-                        if (((HeroItemSaver)heroItemsListBox.Items[i]).name.Equals(heroItemName.Text))
+                        if (heroItemsListBox.Items[i] == heroItemsListBox.Tag)
                         {
                             changedHeroItem = 2;
                             heroItemsListBox.SelectedIndex = i;
                             return;
                         }
                     }
+                    heroItemsListBox.SelectedIndex = -1;
                     return;
                 }
             }
@@ -603,6 +615,7 @@ namespace MiviTro{
                 heroItemVirtues.Items.Add(his.virtues[i]);
             }
             heroItemVirtues.Invalidate();
+            heroItemsListBox.Tag = his;
             changedHeroItem = 0;
         }
         private void heroItemImage_Click(object sender, EventArgs e) {
@@ -654,8 +667,8 @@ namespace MiviTro{
         private void butHeroAbilityModify_Click(object sender, EventArgs e) {
             if (heroAbilityListBox.SelectedIndex < 0)
                 return;
-            // The library entry is edited in place. The list box holds the same object, so only a
-            // repaint is needed.
+            // The library entry is edited in place. The list box holds the same object, which is
+            // set again at the end so the list shows a changed name.
             HeroAbilitySaver ab = (HeroAbilitySaver)library.heroAbilities[heroAbilityListBox.SelectedIndex];
             ab.action = (ActionSaver)heroAbilitySelectedAction.Tag;
             ab.charakter = (CharakterSaver)heroAbilitySelectedCharakter.Tag;
@@ -676,8 +689,8 @@ namespace MiviTro{
             {
                 MessageBox.Show("Warning:\n" + ab.checkForCorrectness() + "\nchanged anyway!", "Warning");
             }
-            heroAbilityListBox.Invalidate();
             changedHeroAbility = 0;
+            heroAbilityListBox.Items[heroAbilityListBox.SelectedIndex] = ab;
         }
     }
 }

@@ -27,12 +27,12 @@ namespace MiviTro
 				MessageBox.Show(this,"all changes will be lost!\nok?","warning",
 				MessageBoxButtons.OKCancel)!=System.Windows.Forms.DialogResult.OK)
 			{
-				// On cancel the list selection has already moved, so the entry whose name matches
-				// the edited name field is searched for and reselected; if no entry matches, the
-				// selection stays moved but the fields keep the unsaved edits.
+				// On cancel the list selection has already moved, so the entry the fields were
+				// loaded from, which the list's Tag keeps, is searched for and reselected; if it
+				// is no longer listed, no entry stays selected and the fields keep the unsaved edits.
 				for(int n=0;n<this.heroAbilityListBox.Items.Count;n++)
 				{
-					if(((HeroAbilitySaver)(this.heroAbilityListBox.Items[n])).name.Equals(this.heroAbilityName.Text))
+					if(this.heroAbilityListBox.Items[n]==this.heroAbilityListBox.Tag)
 					{
 						// Set to 2 before changing SelectedIndex, because that assignment raises
 						// this handler again right away and the flag tells that nested call to
@@ -43,6 +43,7 @@ namespace MiviTro
 					}
 				}
 
+				this.heroAbilityListBox.SelectedIndex=-1;
 				return;
 			}
 
@@ -91,6 +92,7 @@ namespace MiviTro
 			this.heroAbilitySummon.Checked=tempSaver.summoning;
 			this.heroAbilityDuration.Value=(decimal)tempSaver.summoningDuration;
 			this.heroAbilityAction.Checked=tempSaver.unleashing;
+			this.heroAbilityListBox.Tag=tempSaver;
 
 			// Reset last, because setting the fields above may fire change handlers that mark the
 			// ability as modified.
@@ -183,10 +185,6 @@ namespace MiviTro
 			for(int n=0;n<this.heroAssignedAbilities.Items.Count;n++)
 				tempSaver.abilities.Add(this.heroAssignedAbilities.Items[n]);
 
-			// The flag is cleared before the correctness check, so a rejected add still counts as
-			// saved and switching heroes gives no warning.
-			this.changedHero=(byte)0;
-
 			tempSaver.items=new ArrayList();
 			for(int n=0;n<this.heroAssignedItems.Items.Count;n++)
 				tempSaver.items.Add(this.heroAssignedItems.Items[n]);
@@ -199,6 +197,10 @@ namespace MiviTro
 				MessageBox.Show("Warning:\n"+tempSaver.checkForCorrectness()+"\n...aborted!");
 				return;
 			}
+
+			// The flag is cleared only after the check, so a rejected add keeps its edits unsaved
+			// and switching heroes still warns.
+			this.changedHero=(byte)0;
 
 			// Added to both the library and the list box, so their indexes stay in step for delete
 			// and selection.
@@ -235,30 +237,31 @@ namespace MiviTro
 			}
 
 			this.changedHero=(byte)0;
-			// The entry object was changed in place, so the list box is only invalidated to
-			// repaint, which picks up a changed name.
-			this.heroesListBox.Invalidate();
+			// The entry object was changed in place; it is set into the list box again, so the
+			// list shows a changed name.
+			this.heroesListBox.Items[this.heroesListBox.SelectedIndex]=tempSaver;
 		}
 
 		private void heroesListBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if(this.heroesListBox.SelectedIndex<0) return;
 
-			// Uses the same 0/1/2 protocol as the ability list; on cancel the previous hero is
-			// found again by the name in heroName.
+			// Uses the same 0/1/2 protocol as the ability list; on cancel the hero the form was
+			// loaded from is found again by the list's Tag.
 			if(changedHero==1 &&
 				MessageBox.Show(this,"all changes will be lost!\nok?","warning",
 				MessageBoxButtons.OKCancel)!=System.Windows.Forms.DialogResult.OK)
 			{
 				for(int n=0;n<this.heroesListBox.Items.Count;n++)
 				{
-					if(((HeroSaver)(this.heroesListBox.Items[n])).name.Equals(this.heroName.Text))
+					if(this.heroesListBox.Items[n]==this.heroesListBox.Tag)
 					{
 						this.changedHero=2;
 						this.heroesListBox.SelectedIndex=n;
 						return;
 					}
 				}
+				this.heroesListBox.SelectedIndex=-1;
 				return;
 			}
 
@@ -274,12 +277,15 @@ namespace MiviTro
 			this.heroDescription.Text=tempSaver.description;
 			this.heroMaxAbilitieCount.Value=(decimal)tempSaver.maxAbilityCount;
 			this.heroBaseCharakter.Tag=tempSaver.basicCharakter;
-			// Prepending "" turns a null name into an empty caption, but a null basicCharakter
-			// would still throw here.
-			this.heroBaseCharakter.Text=""+tempSaver.basicCharakter.name;
+			// Modify keeps a hero without a base charakter after a warning, so it may be null here.
+			if(tempSaver.basicCharakter!=null)
+				this.heroBaseCharakter.Text=""+tempSaver.basicCharakter.name;
+			else
+				this.heroBaseCharakter.Text="- none selected -";
 			this.heroDetailImage.Tag=tempSaver.detailPic;
 
 			this.updatePic(this.heroDetailImage);
+			this.heroesListBox.Tag=tempSaver;
 			// Cleared before the assigned lists are refilled; Items.Clear and Items.Add on a
 			// ListBox do not fire the modified handlers.
 			this.changedHero=(byte)0;

@@ -74,13 +74,17 @@ namespace MiviTro
 		{
 			if (loadLibraryDialog.ShowDialog() == DialogResult.OK) {
 				string toLoadPath = loadLibraryDialog.FileName;	
-				loadedLibraryPath = toLoadPath;
 				System.IO.Stream toLoad = loadLibraryDialog.OpenFile();
 				
 				if (toLoad != null) {
 					System.Runtime.Serialization.IFormatter formatter = new BinaryFormatter();
-					library = (Library) formatter.Deserialize(toLoad);
-					toLoad.Close();
+					formatter.Binder = new LibraryBinder();
+					try {
+						library = (Library) formatter.Deserialize(toLoad);
+					} finally {
+						toLoad.Close();
+					}
+					loadedLibraryPath = toLoadPath;
 					refreshLists();
 					this.Refresh();
 				}
@@ -99,8 +103,13 @@ namespace MiviTro
 			if (loadLibraryDialog.ShowDialog() == DialogResult.OK) {
 				System.IO.Stream toLoad = loadLibraryDialog.OpenFile();
 				IFormatter formatter = new BinaryFormatter();
-				Library added = (Library) formatter.Deserialize(toLoad);
-				toLoad.Close();
+				formatter.Binder = new LibraryBinder();
+				Library added;
+				try {
+					added = (Library) formatter.Deserialize(toLoad);
+				} finally {
+					toLoad.Close();
+				}
 				library.actions.AddRange(added.actions);
 				library.tempEffex.AddRange(added.tempEffex);
 				library.tileTypes.AddRange(added.tileTypes);
@@ -114,6 +123,25 @@ namespace MiviTro
 				library.maps.AddRange(added.maps);
 				library.campaigns.AddRange(added.campaigns);
 				refreshLists();
+			}
+		}
+
+		// A library file holds only the editor's and the game library's own types and the
+		// ArrayLists that keep them; a file naming any other type is refused like a corrupt one.
+		private class LibraryBinder : SerializationBinder {
+			public override Type BindToType(string assemblyName, string typeName) {
+				Type type = null;
+				if (typeName.Equals(typeof(ArrayList).FullName)) {
+					type = typeof(ArrayList);
+				} else if (assemblyName.StartsWith(typeof(Library).Assembly.GetName().Name + ",")) {
+					type = typeof(Library).Assembly.GetType(typeName);
+				} else if (assemblyName.StartsWith(typeof(PoRoBaDLLPC.Constants).Assembly.GetName().Name + ",")) {
+					type = typeof(PoRoBaDLLPC.Constants).Assembly.GetType(typeName);
+				}
+				if (type == null) {
+					throw new SerializationException("not a library type: " + typeName);
+				}
+				return type;
 			}
 		}
 
@@ -306,7 +334,11 @@ namespace MiviTro
 			Graphics graf;
 			for (int i = 0; i < toShow.PicPaths.Length; i++) {
 				graf = tagHolder.CreateGraphics();
-				graf.DrawImage(new Bitmap(new Bitmap(toShow.PicPaths[i]), tagHolder.Width, tagHolder.Height), 0, 0);
+				Bitmap frame = new Bitmap(toShow.PicPaths[i]);
+				Bitmap scaled = new Bitmap(frame, tagHolder.Width, tagHolder.Height);
+				graf.DrawImage(scaled, 0, 0);
+				scaled.Dispose();
+				frame.Dispose();
 				graf.Dispose();
 				System.Threading.Thread.Sleep(Constants.ANIMATION_DELAY);
 			}
@@ -508,13 +540,15 @@ namespace MiviTro
 			if (tileTypeListbox.SelectedIndex < 0) { return; }
 			if (changedTileType == 1) { 
 				if (MessageBox.Show(this, "all changes will be lost!\nok?", "warning", MessageBoxButtons.OKCancel) != DialogResult.OK) {
+					// back to the entry the form was loaded from (kept in the list's Tag), or to none
 					for (int i = 0; i < tileTypeListbox.Items.Count; i++) {
-						if (tileTypeName.Text.Equals(((TileTypeSaver)(tileTypeListbox.Items[i])).name)) {
+						if (tileTypeListbox.Items[i] == tileTypeListbox.Tag) {
 							changedTileType = 2;
 							tileTypeListbox.SelectedIndex = i;
-							break;
+							return;
 						}
 					}
+					tileTypeListbox.SelectedIndex = -1;
 					return;
 				}
 			}
@@ -528,6 +562,7 @@ namespace MiviTro
 			tileEffectModifier.Text = "" + ((TileTypeSaver)library.tileTypes[tileTypeListbox.SelectedIndex]).effectModifier;
 			butChangeTileTypeColor.BackColor = Color.FromArgb(((TileTypeSaver)library.tileTypes[tileTypeListbox.SelectedIndex]).color);
 			tileTypesPicShower.setImages(((TileTypeSaver)library.tileTypes[tileTypeListbox.SelectedIndex]).boundImages);
+			tileTypeListbox.Tag = library.tileTypes[tileTypeListbox.SelectedIndex];
 			changedTileType = 0;
 		}	
 	
@@ -538,7 +573,6 @@ namespace MiviTro
 				if (!outColor.Equals(butChangeTileTypeColor.BackColor)) { changedTileType = 1; }
 				butChangeTileTypeColor.BackColor = outColor;
 			}
-			changedTileType = 1;
 		}
 
 
@@ -727,13 +761,15 @@ namespace MiviTro
 			if (decoLivingListBox.SelectedIndex < 0) { return; }
 			if (changedDecoLiving == 1) { 
 				if (MessageBox.Show(this, "all changes will be lost!\nok?", "warning", MessageBoxButtons.OKCancel) != DialogResult.OK) {
+					// back to the entry the form was loaded from (kept in the list's Tag), or to none
 					for (int i = 0; i < decoLivingListBox.Items.Count; i++) {
-						if (decoLivingName.Text.Equals(((DecoLivingSaver)(decoLivingListBox.Items[i])).name)) {
+						if (decoLivingListBox.Items[i] == decoLivingListBox.Tag) {
 							changedDecoLiving = 2;
 							decoLivingListBox.SelectedIndex = i;
-							break;
+							return;
 						}
 					}
+					decoLivingListBox.SelectedIndex = -1;
 					return;
 				}
 			}
@@ -761,6 +797,7 @@ namespace MiviTro
 			updatePic(labDecoMoveShowDown);
 			labDecoMoveShowLeft.Tag = tomo.moveImages[3];
 			updatePic(labDecoMoveShowLeft);
+			decoLivingListBox.Tag = tomo;
 			changedDecoLiving = 0;
 		}
 	}

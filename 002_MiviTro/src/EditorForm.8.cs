@@ -21,11 +21,10 @@ namespace MiviTro {
                 (!MessageBox.Show (this, "all changes will be lost!\nok?", "warning",
                                   MessageBoxButtons.OKCancel).Equals(DialogResult.OK))) {
                 // The user declined to lose the edits, so the selection moves back to the entry
-                // whose name equals the name box. With duplicate names the first match wins. If
-                // the name was edited and matches nothing, the new selection stays but the fields
-                // are not reloaded.
+                // the fields were loaded from, which the list's Tag keeps. If that entry is no
+                // longer listed, no entry stays selected and the fields are not reloaded.
                 for (int i = 0; i < actionsListBox.Items.Count; i++) {
-                    if (((ActionSaver)actionsListBox.Items[i]).name.Equals(actionsName.Text)) {
+                    if (actionsListBox.Items[i] == actionsListBox.Tag) {
                         // State 2 marks a selection change made by this code itself. Setting
                         // SelectedIndex below raises this handler again, and that second call must
                         // not reload the fields.
@@ -34,6 +33,7 @@ namespace MiviTro {
                         return;
                     }
                 }
+                actionsListBox.SelectedIndex = -1;
                 return;
             }
             else {
@@ -102,6 +102,7 @@ namespace MiviTro {
             updatePic (actionsGETargetShow);
             actionsProjectileShow.Tag= actionSel.projectile;
             updatePic (actionsProjectileShow);
+            actionsListBox.Tag = actionSel;
 
             // no change-warnings any more
             changedAction = 0;
@@ -317,12 +318,13 @@ namespace MiviTro {
                 (!MessageBox.Show (this, "all changes will be lost!\nok?", "warning",
                                    MessageBoxButtons.OKCancel).Equals(DialogResult.OK))) {
                 for (int i = 0; i < teStatListBox.Items.Count; i++) {
-                    if (((TemporaryEffectSaver)teStatListBox.Items[i]).name.Equals(teStatName.Text)) {
+                    if (teStatListBox.Items[i] == teStatListBox.Tag) {
                         changedTempEffect = 2;
                         teStatListBox.SelectedIndex = i;
                         return;
                     }
                 }
+                teStatListBox.SelectedIndex = -1;
                 return;
             }
             else {
@@ -349,6 +351,7 @@ namespace MiviTro {
             teStatChangesTeam.Checked = teSel.changesTeam;
             teStatHpRegChange.Text = "" + teSel.hpRegChange;
             teStatSpRegChange.Text = "" + teSel.spRegChange;
+            teStatListBox.Tag = teSel;
 
             // no change-warnings any more
             changedTempEffect = 0;
@@ -522,12 +525,13 @@ namespace MiviTro {
                 (!MessageBox.Show (this, "all changes will be lost!\nok?", "warning",
                                    MessageBoxButtons.OKCancel).Equals(DialogResult.OK))) {
                 for (int i = 0; i < charaktersListBox.Items.Count; i++) {
-                    if (((CharakterSaver)charaktersListBox.Items[i]).name.Equals(charakterName.Text)) {
+                    if (charaktersListBox.Items[i] == charaktersListBox.Tag) {
                         changedCharakter = 2;
                         charaktersListBox.SelectedIndex = i;
                         return;
                     }
                 }
+                charaktersListBox.SelectedIndex = -1;
                 return;
             }
             else {
@@ -600,11 +604,18 @@ namespace MiviTro {
             if (chaSel.action1 != null) {
                 labCharakterAction1.Text = "Action1: " + chaSel.action1.name;
             }
+            else {
+                labCharakterAction1.Text = "Action 1: not assigned";
+            }
 
             currentlyAssignedAction2 = chaSel.action2;
             if (chaSel.action2 != null) {
                 labCharakterAction2.Text = "Action2: " + chaSel.action2.name;
             }
+            else {
+                labCharakterAction2.Text = "Action 2: not assigned";
+            }
+            charaktersListBox.Tag = chaSel;
 
             // no change-warnings any more
             changedCharakter = 0;

@@ -243,8 +243,9 @@ namespace MiviTro
 			map.name = mapName.Text;
 			map.briefing = (GAPIrichTextSaver)butMapBriefing.Tag;
 			map.debriefing = (GAPIrichTextSaver)butMapDebriefing.Tag;
-			// Tiles
-			map.tiles = (TileSaver[,])tiles.Clone();
+			// Tiles, each one cloned as in add, so later painting cannot alter the stored map
+			map.tiles = new TileSaver[tiles.GetLength(0), tiles.GetLength(1)];
+			for(int i=0; i<tiles.GetLength(1); i++) for(int j=0; j<tiles.GetLength(0); j++) map.tiles[j, i] = tiles[j, i].clone();
 			// StartKoordinaten
 			map.startCoordinates = (CoordinateSaver[])currentStartCoords.Clone();
 			// Ziele/Objectives
@@ -286,7 +287,7 @@ namespace MiviTro
 			// edits, and 2 while the selection is being moved back. Only 1 prompts.
 			if(changedMap == 1 && MessageBox.Show(this, "all changes will be lost!\nok?", "warning", MessageBoxButtons.OKCancel) != DialogResult.OK)
 			{
-				for(int i=0; i<mapsListBox.Items.Count; i++) if(((MapSaver)mapsListBox.Items[i]).name.Equals(mapName.Text))
+				for(int i=0; i<mapsListBox.Items.Count; i++) if(mapsListBox.Items[i] == mapsListBox.Tag)
 				{
 					// changedMap = 2, um wiederholung des SelChagneEvemts zu verhindern...
 					changedMap = 2;
@@ -296,9 +297,10 @@ namespace MiviTro
 					mapsListBox.SelectedIndex = i;
 					return;
 				}
-				// When no entry carries the name in the name field, for example for a map never
-				// added, the new entry stays selected. Nothing is loaded and changedMap stays 1,
-				// so the edits remain in the form.
+				// When the map the form was loaded from (kept in the list's Tag) is not listed,
+				// for example for a map never added, no entry stays selected. Nothing is loaded
+				// and changedMap stays 1, so the edits remain in the form.
+				mapsListBox.SelectedIndex = -1;
 				return;
 			}
 			// Reached only from the nested call above. The selection has just moved back to the
@@ -352,6 +354,7 @@ namespace MiviTro
 			mapsVTilesCount.Text = "" + tiles.GetLength(1);
 			// repaint map
 			mapPainter.repaint();
+			mapsListBox.Tag = map;
 			// last changes
 			changedMap = 0;
 		}
@@ -628,14 +631,15 @@ namespace MiviTro
 			for(int i=0; i<campaignsAssignedStartActions.Items.Count; i++) campaign.startActions.Add(campaignsAssignedStartActions.Items[i]);
 			campaign.singlePlayerTeam = (byte)campaignTeamSelector.SelectedIndex; 
 			changedCampaign = 0;
-			campaignsListBox.Invalidate();
+			// set again, so the list shows a changed name
+			campaignsListBox.Items[campaignsListBox.SelectedIndex] = campaign;
 		}
 		private void campaignsListBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if(campaignsListBox.SelectedIndex < 0) return;
 			if(changedCampaign == 1 && MessageBox.Show(this, "all changes will be lost!\nok?", "warning", MessageBoxButtons.OKCancel) != DialogResult.OK)
 			{
-				for(int i=0; i<campaignsListBox.Items.Count; i++) if(((CampaignSaver)campaignsListBox.Items[i]).name.Equals(campaignsName.Text))
+				for(int i=0; i<campaignsListBox.Items.Count; i++) if(campaignsListBox.Items[i] == campaignsListBox.Tag)
 				{
 					// changedCampaign = 2, um wiederholung des SelChanged-Events zu verhindern...
 					changedCampaign = 2;
@@ -644,8 +648,10 @@ namespace MiviTro
 					campaignsListBox.SelectedIndex = i;
 					return;
 				}
-				// When no campaign matches the name field, the new entry stays selected but the
-				// form keeps the edits and changedCampaign stays 1.
+				// When the campaign the form was loaded from (kept in the list's Tag) is not
+				// listed, no entry stays selected; the form keeps the edits and changedCampaign
+				// stays 1.
+				campaignsListBox.SelectedIndex = -1;
 				return;
 			}
 			if(changedCampaign == 2)
@@ -670,6 +676,7 @@ namespace MiviTro
 			campaignsAssignedStartActions.Items.Clear();
 			for(int i=0; i<campaign.startActions.Count; i++) campaignsAssignedStartActions.Items.Add(campaign.startActions[i]);
 			campaignTeamSelector.SelectedIndex = campaign.singlePlayerTeam;
+			campaignsListBox.Tag = campaign;
 			changedCampaign = 0;
 		}
 		#endregion
