@@ -51,12 +51,15 @@ static class Driver
 
     // Picks path in the file dialog that opens next. The dialog starts in path's folder, which must hold no
     // pictures (Mono's file dialog hangs when it closes while it still makes their thumbnails).
-    public static void chooseFile(FileDialog dialog, string path)
+    // then, if given, answers the modal dialog that comes after it.
+    public static void chooseFile(FileDialog dialog, string path, Action<Form> then = null)
     {
         dialog.InitialDirectory = Path.GetDirectoryName(path);
         whenModal(delegate {
             ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
             typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Private).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            if (then != null)
+                whenModal(then);
         });
     }
 }

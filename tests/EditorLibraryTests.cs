@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using MiviTro;
@@ -100,17 +99,21 @@ public class EditorLibraryTests : IDisposable {
 
 	[Fact]
 	public void LibraryFileWithAForeignTypeIsRefusedLikeACorruptOne() {
-		string pol = Path.Combine(dir, "foreign.pol");
+		string pol = Path.Combine(dir, "foreign.pol"), bad = Path.Combine(dir, "corrupt.pol");
 		Library foreign = new Library();
 		foreign.tempEffex.Add(new Version(1, 0));
 		using (Stream s = File.Create(pol))
 			new BinaryFormatter().Serialize(s, foreign);
-		foreach (string menu in new string[] { "menuPointLoadLibrary", "menuPointAddLibrary" }) {
-			Driver.chooseFile(c<OpenFileDialog>("loadLibraryDialog"), pol);
-			Assert.Throws<SerializationException>(() => c<MenuItem>(menu).PerformClick());
-			Assert.Same(library, editor.library);
-			Assert.Empty(library.tempEffex);
-		}
+		File.WriteAllText(bad, "no library");
+		foreach (string file in new string[] { pol, bad })
+			foreach (string menu in new string[] { "menuPointLoadLibrary", "menuPointAddLibrary" }) {
+				bool told = false;
+				Driver.chooseFile(c<OpenFileDialog>("loadLibraryDialog"), file, f => { told = true; f.Close(); });
+				c<MenuItem>(menu).PerformClick();   // a message, and the editor goes on
+				Assert.True(told);
+				Assert.Same(library, editor.library);
+				Assert.Empty(library.tempEffex);
+			}
 	}
 
 	[Fact]

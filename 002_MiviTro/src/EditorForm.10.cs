@@ -264,6 +264,10 @@ namespace MiviTro{
                     bool[] res = new bool[4] { true, true, true, true };
                     m.getAllCharakters();
                     game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), res, PoRoBaTest);
+                } catch (EndOfStreamException) {
+                    // the campaign ends before the map chosen
+                    MessageBox.Show("the campaign has no map with this number!");
+                    return;
                 } finally {
                     br.Close();
                     fs.Close();

@@ -81,6 +81,9 @@ namespace MiviTro
 					formatter.Binder = new LibraryBinder();
 					try {
 						library = (Library) formatter.Deserialize(toLoad);
+					} catch (SerializationException) {
+						MessageBox.Show(this, "this is no library file!");
+						return;
 					} finally {
 						toLoad.Close();
 					}
@@ -107,6 +110,9 @@ namespace MiviTro
 				Library added;
 				try {
 					added = (Library) formatter.Deserialize(toLoad);
+				} catch (SerializationException) {
+					MessageBox.Show(this, "this is no library file!");
+					return;
 				} finally {
 					toLoad.Close();
 				}
