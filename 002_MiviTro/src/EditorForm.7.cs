@@ -77,16 +77,11 @@ namespace MiviTro
 				System.IO.Stream toLoad = loadLibraryDialog.OpenFile();
 				
 				if (toLoad != null) {
-					System.Runtime.Serialization.IFormatter formatter = new BinaryFormatter();
-					formatter.Binder = new LibraryBinder();
-					try {
-						library = (Library) formatter.Deserialize(toLoad);
-					} catch (SerializationException) {
-						MessageBox.Show(this, "this is no library file!");
+					Library loaded = readLibrary(toLoad);
+					if (loaded == null) {
 						return;
-					} finally {
-						toLoad.Close();
 					}
+					library = loaded;
 					loadedLibraryPath = toLoadPath;
 					refreshLists();
 					this.Refresh();
@@ -105,16 +100,9 @@ namespace MiviTro
 		{
 			if (loadLibraryDialog.ShowDialog() == DialogResult.OK) {
 				System.IO.Stream toLoad = loadLibraryDialog.OpenFile();
-				IFormatter formatter = new BinaryFormatter();
-				formatter.Binder = new LibraryBinder();
-				Library added;
-				try {
-					added = (Library) formatter.Deserialize(toLoad);
-				} catch (SerializationException) {
-					MessageBox.Show(this, "this is no library file!");
+				Library added = readLibrary(toLoad);
+				if (added == null) {
 					return;
-				} finally {
-					toLoad.Close();
 				}
 				library.actions.AddRange(added.actions);
 				library.tempEffex.AddRange(added.tempEffex);
@@ -129,6 +117,22 @@ namespace MiviTro
 				library.maps.AddRange(added.maps);
 				library.campaigns.AddRange(added.campaigns);
 				refreshLists();
+			}
+		}
+
+		// Reads a library file and closes it; a file that is no library is refused with a message
+		// and gives null.
+		private Library readLibrary(System.IO.Stream toLoad)
+		{
+			IFormatter formatter = new BinaryFormatter();
+			formatter.Binder = new LibraryBinder();
+			try {
+				return (Library) formatter.Deserialize(toLoad);
+			} catch (SerializationException) {
+				MessageBox.Show(this, "this is no library file!");
+				return null;
+			} finally {
+				toLoad.Close();
 			}
 		}
 

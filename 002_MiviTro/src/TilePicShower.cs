@@ -276,7 +276,7 @@ namespace MiviTro {
 			if (selected.x < 0 || selected.y < 0) {
 				return null;
 			}
-			return ((GAPIimageSaver)images[coordinateToIndex(selected.x, selected.y - scrollBar.Value)]).Clone();
+			return ((GAPIimageSaver)images[getSelectedIndex()]).Clone();
 		}
 
 		//returns any image
@@ -398,7 +398,9 @@ namespace MiviTro {
 				return;
 			}
 
-			if(coordinateToIndex(x, y - scrollBar.Value) >= images.Count) {
+			// the selection counts its row from the top of the list
+			int index = coordinateToIndex(x, y - scrollBar.Value);
+			if(index >= images.Count) {
 				return;
 			}
 
@@ -408,7 +410,7 @@ namespace MiviTro {
 
 			// The dialog opens preloaded with the selected image, so this edits it rather than
 			// creating a new one.
-			imageCreator.reset((GAPIimageSaver)images[coordinateToIndex(x, y - scrollBar.Value)]);
+			imageCreator.reset((GAPIimageSaver)images[index]);
 
 			if(imageCreator.ShowDialog() == DialogResult.OK) {
 
@@ -417,7 +419,7 @@ namespace MiviTro {
 
 				//search for double! (the edited image itself is no double)
 				for(int i = 0; i < images.Count; i++) {
-					if(i != coordinateToIndex(x, y - scrollBar.Value) && newImage.equals((GAPIimageSaver)images[i])) {
+					if(i != index && newImage.equals((GAPIimageSaver)images[i])) {
 						images.RemoveAt(i);
 						MessageBox.Show("this image was already listed!");
 						return;
@@ -425,7 +427,7 @@ namespace MiviTro {
 				}
 
 				//its not listed, yet .. so lets add
-				images[coordinateToIndex(x, y - scrollBar.Value)] = newImage;
+				images[index] = newImage;
 				this.OnPixChanged();
 
 			}
@@ -472,7 +474,7 @@ namespace MiviTro {
 				return;
 			}
 
-			images.RemoveAt(coordinateToIndex(selected.x, selected.y - scrollBar.Value));
+			images.RemoveAt(getSelectedIndex());
 
 			this.OnPixChanged();
 			repaint();
