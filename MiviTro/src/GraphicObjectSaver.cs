@@ -11,7 +11,7 @@ namespace MiviTro{
         }
         public GraphicObjectSaver(String[] picPaths){
             // Picture paths are wrapped in a picture of tile size in both dimensions.
-            this.pic = new GAPIimageSaver((int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE, picPaths);
+            this.pic = new GAPIimageSaver(Constants.TILE_SIZE, Constants.TILE_SIZE, picPaths);
         }
 
         public bool equals(GraphicObjectSaver toCompare){
