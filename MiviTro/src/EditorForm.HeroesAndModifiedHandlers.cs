@@ -84,19 +84,19 @@ namespace MiviTro
 			this.updatePic(this.heroAbilityImageShow);
 
 			this.heroAbilityName.Text=tempSaver.name;
-			this.heroAbilityCharsCount.Value=(decimal)tempSaver.numberOfSummons;
-			this.heroAbilityRange.Value=(decimal)tempSaver.range;
-			this.heroAbilityRecoveryTurns.Value=(decimal)tempSaver.recoveryTime;
+			this.heroAbilityCharsCount.Value=tempSaver.numberOfSummons;
+			this.heroAbilityRange.Value=tempSaver.range;
+			this.heroAbilityRecoveryTurns.Value=tempSaver.recoveryTime;
 			this.heroAbilitySeeThru.Checked=tempSaver.seeThru;
 
 			this.heroAbilitySummon.Checked=tempSaver.summoning;
-			this.heroAbilityDuration.Value=(decimal)tempSaver.summoningDuration;
+			this.heroAbilityDuration.Value=tempSaver.summoningDuration;
 			this.heroAbilityAction.Checked=tempSaver.unleashing;
 			this.heroAbilityListBox.Tag=tempSaver;
 
 			// Reset last, because setting the fields above may fire change handlers that mark the
 			// ability as modified.
-			this.changedHeroAbility=(byte)0;
+			this.changedHeroAbility=0;
 		}
 
 		private void butHeroAbilityTakeThisAction_Click(object sender, System.EventArgs e)
@@ -106,7 +106,7 @@ namespace MiviTro
 			this.heroAbilitySelectedAction.Tag=(ActionSaver)this.heroAbilityAvailableActions.SelectedItem;
 			this.heroAbilitySelectedAction.Text=((ActionSaver)this.heroAbilityAvailableActions.SelectedItem).name;
 
-			this.changedHeroAbility=(byte)1;
+			this.changedHeroAbility=1;
 		}
 
 		private void butHeroAbilityTakeThisCharakter_Click(object sender, System.EventArgs e)
@@ -116,7 +116,7 @@ namespace MiviTro
 			this.heroAbilitySelectedCharakter.Tag=(CharakterSaver)this.heroAbilityAvailableChars.SelectedItem;
 			this.heroAbilitySelectedCharakter.Text=((CharakterSaver)this.heroAbilityAvailableChars.SelectedItem).name;
 
-			this.changedHeroAbility=(byte)1;
+			this.changedHeroAbility=1;
 		}
 
 		private void butHeroAddAbility_Click(object sender, System.EventArgs e)
@@ -133,7 +133,7 @@ namespace MiviTro
 				}
 
 			this.heroAssignedAbilities.Items.Add(this.heroAvailableAbilities.SelectedItem);
-			this.changedHero=(byte)1;
+			this.changedHero=1;
 
 		}
 
@@ -142,7 +142,7 @@ namespace MiviTro
 			if(this.heroAssignedAbilities.SelectedIndex<0) return;
 
 			this.heroAssignedAbilities.Items.RemoveAt(this.heroAssignedAbilities.SelectedIndex);
-			this.changedHero=(byte)1;
+			this.changedHero=1;
 		}
 
 		private void butHeroAddItem_Click(object sender, System.EventArgs e)
@@ -158,7 +158,7 @@ namespace MiviTro
 
 
 			this.heroAssignedItems.Items.Add(this.heroAvailableItems.SelectedItem);
-			this.changedHero=(byte)1;
+			this.changedHero=1;
 		}
 
 		private void butHeroRemoveItem_Click(object sender, System.EventArgs e)
@@ -166,7 +166,7 @@ namespace MiviTro
 			if(this.heroAssignedItems.SelectedIndex<0) return;
 
 			this.heroAssignedItems.Items.RemoveAt(this.heroAssignedItems.SelectedIndex);
-			this.changedHero=(byte)1;
+			this.changedHero=1;
 		}
 
 		private void butAddAsNewHero_Click(object sender, System.EventArgs e)
@@ -200,7 +200,7 @@ namespace MiviTro
 
 			// The flag is cleared only after the check, so a rejected add keeps its edits unsaved
 			// and switching heroes still warns.
-			this.changedHero=(byte)0;
+			this.changedHero=0;
 
 			// Added to both the library and the list box, so their indexes stay in step for delete
 			// and selection.
@@ -236,7 +236,7 @@ namespace MiviTro
 				MessageBox.Show("Warning:\n"+tempSaver.checkForCorrectness()+"\n...modified anyways!");
 			}
 
-			this.changedHero=(byte)0;
+			this.changedHero=0;
 			// The entry object was changed in place; it is set into the list box again, so the
 			// list shows a changed name.
 			this.heroesListBox.Items[this.heroesListBox.SelectedIndex]=tempSaver;
@@ -275,7 +275,7 @@ namespace MiviTro
 
 			this.heroName.Text=tempSaver.name;
 			this.heroDescription.Text=tempSaver.description;
-			this.heroMaxAbilitieCount.Value=(decimal)tempSaver.maxAbilityCount;
+			this.heroMaxAbilitieCount.Value=tempSaver.maxAbilityCount;
 			this.heroBaseCharakter.Tag=tempSaver.basicCharakter;
 			// Modify keeps a hero without a base charakter after a warning, so it may be null here.
 			if(tempSaver.basicCharakter!=null)
@@ -288,7 +288,7 @@ namespace MiviTro
 			this.heroesListBox.Tag=tempSaver;
 			// Cleared before the assigned lists are refilled; Items.Clear and Items.Add on a
 			// ListBox do not fire the modified handlers.
-			this.changedHero=(byte)0;
+			this.changedHero=0;
 
 
 			this.heroAssignedAbilities.Items.Clear();
@@ -307,7 +307,7 @@ namespace MiviTro
 			this.heroBaseCharakter.Tag=this.heroBaseCharakters.SelectedItem;
 			this.heroBaseCharakter.Text=((CharakterSaver)this.heroBaseCharakter.Tag).name;
 
-			this.changedHero=(byte)1;
+			this.changedHero=1;
 		}
 
 		private void heroBaseCharakters_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -348,7 +348,7 @@ namespace MiviTro
 		private void heroDetailImage_Click(object sender, System.EventArgs e)
 		{
 			this.getStaticGapiImage(this.heroDetailImage,Constants.DETAIL_PIXELS_H,Constants.DETAIL_PIXELS_V);
-			this.changedHero=(byte)1;
+			this.changedHero=1;
 		}
 
 		private void butDeleteHero_Click(object sender, System.EventArgs e)
@@ -389,7 +389,7 @@ namespace MiviTro
 
         private void modifiedHeroAbility(object sender, System.EventArgs e)
         {
-            this.changedHeroAbility=(byte)1;
+            this.changedHeroAbility=1;
         }
 
         private void mapEventModified(object sender, System.EventArgs e)
@@ -399,22 +399,22 @@ namespace MiviTro
 
         private void mapModified(object sender, System.EventArgs e)
 		{
-            this.changedMap=(byte)1;
+            this.changedMap=1;
 		}
 
 		private void heroModified(object sender, System.EventArgs e)
 		{
-            this.changedHero=(byte)1;
+            this.changedHero=1;
 		}
 
 		private void heroItemModified(object sender, System.EventArgs e)
 		{
-            this.changedHeroItem=(byte)1;
+            this.changedHeroItem=1;
 		}
 
 		private void campaignModified(object sender, System.EventArgs e)
 		{
-            this.changedCampaign=(byte)1;
+            this.changedCampaign=1;
 		}
 	}
 }
