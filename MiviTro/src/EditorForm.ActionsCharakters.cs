@@ -280,15 +280,15 @@ namespace MiviTro {
 
         private void butActionInitEffect_Click (object sender, System.EventArgs e) {
             // Effect graphics are one tile square.
-            getGapiImage (actionsGEInitiatorShow,(int)Constants.TILE_SIZE,(int)Constants.TILE_SIZE);
+            getGapiImage (actionsGEInitiatorShow,Constants.TILE_SIZE,Constants.TILE_SIZE);
         }
 
         private void butActionTargetEffect_Click (object sender, System.EventArgs e) {
-            getGapiImage (actionsGETargetShow,(int)Constants.TILE_SIZE,(int)Constants.TILE_SIZE);
+            getGapiImage (actionsGETargetShow,Constants.TILE_SIZE,Constants.TILE_SIZE);
         }
         
         private void butActionProjectile_Click (object sender, System.EventArgs e) {
-            getGapiImage (actionsProjectileShow,(int)Constants.TILE_SIZE,(int)Constants.TILE_SIZE);
+            getGapiImage (actionsProjectileShow,Constants.TILE_SIZE,Constants.TILE_SIZE);
         }
 
         private void actionsGEInitiatorShow_Click (object sender, System.EventArgs e) {

@@ -30,62 +30,62 @@ namespace MiviTro
 		{
 			// Each sprite slot takes a tile-sized image, and picking one marks the character as
 			// changed.
-			getGapiImage(charakterStandPicRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDirectionPicUp_Click_1(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterStandPicUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDirectionPicDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterStandPicDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDirectionPicLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterStandPicLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicUp_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicRight_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicUp_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicRight_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDetailPic_Click(object sender, System.EventArgs e)

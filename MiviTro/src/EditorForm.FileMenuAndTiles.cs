@@ -609,25 +609,25 @@ namespace MiviTro
 		
 		private void butDecoStandUp_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoStandShowUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoStandShowUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
 		private void butDecoStandRight_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoStandShowRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoStandShowRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
 		private void butDecoStandDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoStandShowDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoStandShowDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
 		private void butDecoStandLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoStandShowLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoStandShowLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
@@ -653,25 +653,25 @@ namespace MiviTro
 
 		private void butDecoMoveUp_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoMoveShowUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoMoveShowUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
 		private void butDecoMoveRight_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoMoveShowRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoMoveShowRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
 		private void butDecoMoveDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoMoveShowDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoMoveShowDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
 		private void butDecoMoveLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(labDecoMoveShowLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(labDecoMoveShowLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedDecoLiving = 1;
 		}
 
