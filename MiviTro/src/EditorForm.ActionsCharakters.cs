@@ -561,13 +561,13 @@ namespace MiviTro {
             charakterBasicArmor.Text = "" + chaSel.basicArmor;
             // Each Resistency is shown as its byte value on the track bar, and add and modify cast
             // it back through byte.
-            charakterATMblunt.Value = (int)(byte)chaSel.resistencies[0];
+            charakterATMblunt.Value = (byte)chaSel.resistencies[0];
             charakterATMblunt_Scroll(this, new System.EventArgs());
-            charakterATMsharp.Value = (int)(byte)chaSel.resistencies[1];
+            charakterATMsharp.Value = (byte)chaSel.resistencies[1];
             charakterATMsharp_Scroll(this, new System.EventArgs());
-            charakterATMelemental.Value = (int)(byte)chaSel.resistencies[2];
+            charakterATMelemental.Value = (byte)chaSel.resistencies[2];
             charakterATMelemental_Scroll(this, new System.EventArgs());
-            charakterATMmagic.Value = (int)(byte)chaSel.resistencies[3];
+            charakterATMmagic.Value = (byte)chaSel.resistencies[3];
             charakterATMmagic_Scroll(this, new System.EventArgs());
             
             charakterStandPicUp.Tag = chaSel.standPix[0];
@@ -635,8 +635,8 @@ namespace MiviTro {
             charakter.maxAP = ushort.Parse(charakterMaxAP.Text);
             charakter.evasionPoints = ushort.Parse(charakterEP.Text);
             // Converts track bar tenths back to the stored rate, e.g. 5 becomes 0.5.
-            charakter.hpRegRate = (float)charakterHpRegRate.Value/10f;
-            charakter.spRegRate = (float)charakterSpRegRate.Value/10f;
+            charakter.hpRegRate = charakterHpRegRate.Value/10f;
+            charakter.spRegRate = charakterSpRegRate.Value/10f;
             charakter.basicArmor = ushort.Parse(charakterBasicArmor.Text) ;
             // A fresh array is built on every save. Index order is blunt, sharp, elemental, magic,
             // as in the damage arrays.
@@ -697,8 +697,8 @@ namespace MiviTro {
             charakter.maxSP = ushort.Parse(charakterMaxSP.Text);
             charakter.maxAP = ushort.Parse(charakterMaxAP.Text);
             charakter.evasionPoints = ushort.Parse(charakterEP.Text);
-            charakter.hpRegRate = (float)charakterHpRegRate.Value/10f;
-            charakter.spRegRate = (float)charakterSpRegRate.Value/10f;
+            charakter.hpRegRate = charakterHpRegRate.Value/10f;
+            charakter.spRegRate = charakterSpRegRate.Value/10f;
             charakter.basicArmor = ushort.Parse(charakterBasicArmor.Text) ;
             Resistency[] res = new Resistency [4];
             res[0] =  (Resistency)(byte)charakterATMblunt.Value;

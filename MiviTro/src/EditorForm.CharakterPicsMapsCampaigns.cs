@@ -331,13 +331,13 @@ namespace MiviTro
 			mapsObjectivesTeam1.Items.Clear();
 			// Objectives are cloned as well, so setting a reward on a listed objective leaves the
 			// stored map alone until it is saved.
-			for(int i=0; i<map.team1Objectives.Count; i++) mapsObjectivesTeam1.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team1Objectives[i]).clone() );
+			for(int i=0; i<map.team1Objectives.Count; i++) mapsObjectivesTeam1.Items.Add( ((ObjectiveSaver)map.team1Objectives[i]).clone() );
 			mapsObjectivesTeam2.Items.Clear();
-			for(int i=0; i<map.team2Objectives.Count; i++) mapsObjectivesTeam2.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team2Objectives[i]).clone() );
+			for(int i=0; i<map.team2Objectives.Count; i++) mapsObjectivesTeam2.Items.Add( ((ObjectiveSaver)map.team2Objectives[i]).clone() );
 			mapsObjectivesTeam3.Items.Clear();
-			for(int i=0; i<map.team3Objectives.Count; i++) mapsObjectivesTeam3.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team3Objectives[i]).clone() );
+			for(int i=0; i<map.team3Objectives.Count; i++) mapsObjectivesTeam3.Items.Add( ((ObjectiveSaver)map.team3Objectives[i]).clone() );
 			mapsObjectivesTeam4.Items.Clear();
-			for(int i=0; i<map.team4Objectives.Count; i++) mapsObjectivesTeam4.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team4Objectives[i]).clone() );
+			for(int i=0; i<map.team4Objectives.Count; i++) mapsObjectivesTeam4.Items.Add( ((ObjectiveSaver)map.team4Objectives[i]).clone() );
 			// set optCharakter
 			mapsTeam1OptCharsCount.Text = "" + map.team1OptionalCharaks;
 			mapsTeam2OptCharsCount.Text = "" + map.team2OptionalCharaks;

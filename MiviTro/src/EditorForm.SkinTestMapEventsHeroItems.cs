@@ -530,9 +530,9 @@ namespace MiviTro{
             if (heroItemVirtues.SelectedIndex < 0)
                 return;
             HeroItemSaver.HeroItemVirtue virt = (HeroItemSaver.HeroItemVirtue)heroItemVirtues.SelectedItem;
-            heroItemVirtueType.SelectedIndex = (int)(byte)virt.itemEffect;
+            heroItemVirtueType.SelectedIndex = (byte)virt.itemEffect;
             heroItemAmount.Text = "" + virt.amount;
-            heroItemEnhanceTimes.SelectedIndex = (int)virt.enhancables;
+            heroItemEnhanceTimes.SelectedIndex = virt.enhancables;
         }
 
         private void butHeroItemAdd_Click(object sender, EventArgs e) {
@@ -610,7 +610,7 @@ namespace MiviTro{
             HeroItemSaver his = (HeroItemSaver)library.heroItems[heroItemsListBox.SelectedIndex];
             heroItemName.Text = his.name;
             heroItemDescription.Text = his.description;
-            heroItemType.SelectedIndex = (int)(byte)his.type;
+            heroItemType.SelectedIndex = (byte)his.type;
             heroItemImage.Tag = his.image;
             updatePic(heroItemImage);
             heroItemVirtues.Items.Clear();
