@@ -223,7 +223,7 @@ namespace MiviTro
 				MessageBox.Show("Warning:\n" + map.checkForCorrectness() + "\n...aborted", "Warning");
 				return;
 			}
-			// letzte ï¿½nderungen
+			// letzte Änderungen
 			library.maps.Add(map);
 			// Cleared before SelectedIndex is set, because that assignment raises
 			// mapsListBox_SelectedIndexChanged. With the flag at 1 it would prompt about lost
@@ -269,7 +269,7 @@ namespace MiviTro
 			else map.mapTempEffect = null;
 			// check
 			if(map.checkForCorrectness() != "") MessageBox.Show("Warning:\n" + map.checkForCorrectness());
-			// letzte ï¿½nderungen
+			// letzte Änderungen
 			changedMap = 0;
 			// changedMap was cleared just above, so restoring the selection below reloads the map
 			// without a prompt. Clearing the items first drops the selection to -1, which the

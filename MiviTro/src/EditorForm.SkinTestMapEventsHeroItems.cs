@@ -261,9 +261,9 @@ namespace MiviTro{
                     m.buildUp(null, null, null, null);
                     Console.WriteLine("Loading map is finished!");
                     // One flag per team, four teams. All of them are set to true.
-                    bool[] res = new bool[4] { true, true, true, true };
+                    bool[] teams = new bool[4] { true, true, true, true };
                     m.getAllCharakters();
-                    game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), res, PoRoBaTest);
+                    game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), teams, PoRoBaTest);
                 } catch (EndOfStreamException) {
                     // the campaign ends before the map chosen
                     MessageBox.Show("the campaign has no map with this number!");
