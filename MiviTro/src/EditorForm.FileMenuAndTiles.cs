@@ -601,9 +601,9 @@ namespace MiviTro
 		private void graphicObjectsPicShower_PixChanged()
 		{
 			library.graphicObjects = new ArrayList();
-			ArrayList al = graphicObjectsPicShower.getImages();
-			for (int i = 0; i < al.Count; i++) {
-				library.graphicObjects.Add(new GraphicObjectSaver((GAPIimageSaver)al[i]));
+			ArrayList images = graphicObjectsPicShower.getImages();
+			for (int i = 0; i < images.Count; i++) {
+				library.graphicObjects.Add(new GraphicObjectSaver((GAPIimageSaver)images[i]));
 			}
 		}
 		
