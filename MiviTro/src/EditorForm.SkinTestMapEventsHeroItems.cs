@@ -261,9 +261,9 @@ namespace MiviTro{
                     m.buildUp(null, null, null, null);
                     Console.WriteLine("Loading map is finished!");
                     // One flag per team, four teams. All of them are set to true.
-                    bool[] res = new bool[4] { true, true, true, true };
+                    bool[] teams = new bool[4] { true, true, true, true };
                     m.getAllCharakters();
-                    game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), res, PoRoBaTest);
+                    game = new PoRoBaDLLPC.Game(m, m.getAllCharakters(), teams, PoRoBaTest);
                 } catch (EndOfStreamException) {
                     // the campaign ends before the map chosen
                     MessageBox.Show("the campaign has no map with this number!");
@@ -530,9 +530,9 @@ namespace MiviTro{
             if (heroItemVirtues.SelectedIndex < 0)
                 return;
             HeroItemSaver.HeroItemVirtue virt = (HeroItemSaver.HeroItemVirtue)heroItemVirtues.SelectedItem;
-            heroItemVirtueType.SelectedIndex = (int)(byte)virt.itemEffect;
+            heroItemVirtueType.SelectedIndex = (byte)virt.itemEffect;
             heroItemAmount.Text = "" + virt.amount;
-            heroItemEnhanceTimes.SelectedIndex = (int)virt.enhancables;
+            heroItemEnhanceTimes.SelectedIndex = virt.enhancables;
         }
 
         private void butHeroItemAdd_Click(object sender, EventArgs e) {
@@ -610,7 +610,7 @@ namespace MiviTro{
             HeroItemSaver his = (HeroItemSaver)library.heroItems[heroItemsListBox.SelectedIndex];
             heroItemName.Text = his.name;
             heroItemDescription.Text = his.description;
-            heroItemType.SelectedIndex = (int)(byte)his.type;
+            heroItemType.SelectedIndex = (byte)his.type;
             heroItemImage.Tag = his.image;
             updatePic(heroItemImage);
             heroItemVirtues.Items.Clear();

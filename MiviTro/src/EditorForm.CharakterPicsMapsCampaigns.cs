@@ -30,62 +30,62 @@ namespace MiviTro
 		{
 			// Each sprite slot takes a tile-sized image, and picking one marks the character as
 			// changed.
-			getGapiImage(charakterStandPicRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDirectionPicUp_Click_1(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterStandPicUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDirectionPicDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterStandPicDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDirectionPicLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterStandPicLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterStandPicLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicUp_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicRight_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterMovePicLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterMovePicLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterMovePicLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicUp_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicUp, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicUp, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicRight_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicRight, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicRight, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicDown_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicDown, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicDown, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterGotHurtPicLeft_Click(object sender, System.EventArgs e)
 		{
-			getGapiImage(charakterGotHurtPicLeft, (int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			getGapiImage(charakterGotHurtPicLeft, Constants.TILE_SIZE, Constants.TILE_SIZE);
 			changedCharakter = 1;
 		}
 		private void charakterDetailPic_Click(object sender, System.EventArgs e)
@@ -223,7 +223,7 @@ namespace MiviTro
 				MessageBox.Show("Warning:\n" + map.checkForCorrectness() + "\n...aborted", "Warning");
 				return;
 			}
-			// letzte ï¿½nderungen
+			// letzte Änderungen
 			library.maps.Add(map);
 			// Cleared before SelectedIndex is set, because that assignment raises
 			// mapsListBox_SelectedIndexChanged. With the flag at 1 it would prompt about lost
@@ -269,7 +269,7 @@ namespace MiviTro
 			else map.mapTempEffect = null;
 			// check
 			if(map.checkForCorrectness() != "") MessageBox.Show("Warning:\n" + map.checkForCorrectness());
-			// letzte ï¿½nderungen
+			// letzte Änderungen
 			changedMap = 0;
 			// changedMap was cleared just above, so restoring the selection below reloads the map
 			// without a prompt. Clearing the items first drops the selection to -1, which the
@@ -331,13 +331,13 @@ namespace MiviTro
 			mapsObjectivesTeam1.Items.Clear();
 			// Objectives are cloned as well, so setting a reward on a listed objective leaves the
 			// stored map alone until it is saved.
-			for(int i=0; i<map.team1Objectives.Count; i++) mapsObjectivesTeam1.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team1Objectives[i]).clone() );
+			for(int i=0; i<map.team1Objectives.Count; i++) mapsObjectivesTeam1.Items.Add( ((ObjectiveSaver)map.team1Objectives[i]).clone() );
 			mapsObjectivesTeam2.Items.Clear();
-			for(int i=0; i<map.team2Objectives.Count; i++) mapsObjectivesTeam2.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team2Objectives[i]).clone() );
+			for(int i=0; i<map.team2Objectives.Count; i++) mapsObjectivesTeam2.Items.Add( ((ObjectiveSaver)map.team2Objectives[i]).clone() );
 			mapsObjectivesTeam3.Items.Clear();
-			for(int i=0; i<map.team3Objectives.Count; i++) mapsObjectivesTeam3.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team3Objectives[i]).clone() );
+			for(int i=0; i<map.team3Objectives.Count; i++) mapsObjectivesTeam3.Items.Add( ((ObjectiveSaver)map.team3Objectives[i]).clone() );
 			mapsObjectivesTeam4.Items.Clear();
-			for(int i=0; i<map.team4Objectives.Count; i++) mapsObjectivesTeam4.Items.Add( (ObjectiveSaver)((ObjectiveSaver)map.team4Objectives[i]).clone() );
+			for(int i=0; i<map.team4Objectives.Count; i++) mapsObjectivesTeam4.Items.Add( ((ObjectiveSaver)map.team4Objectives[i]).clone() );
 			// set optCharakter
 			mapsTeam1OptCharsCount.Text = "" + map.team1OptionalCharaks;
 			mapsTeam2OptCharsCount.Text = "" + map.team2OptionalCharaks;
