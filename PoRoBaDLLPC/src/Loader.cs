@@ -13,9 +13,9 @@ namespace PoRoBaDLLPC
         /// </summary>
         public static String getGameRootDirectory()
         {
-            Assembly spa = Assembly.GetExecutingAssembly();
+            Assembly assembly = Assembly.GetExecutingAssembly();
 
-            String modName = spa.GetModules()[0].FullyQualifiedName;
+            String modName = assembly.GetModules()[0].FullyQualifiedName;
             String path = Path.GetDirectoryName(modName);
             // Without the trailing separator, concatenations like getGameRootDirectory()+fileName
             // would merge the folder and file names.
@@ -95,8 +95,8 @@ namespace PoRoBaDLLPC
                 
                 Console.WriteLine("reading strings ...");
                 String name = reader.ReadString();
-                String longName = reader.ReadString();
-                String briefing = reader.ReadString();
+                String inBriefing = reader.ReadString();
+                String deBriefing = reader.ReadString();
                 
                 Console.WriteLine("reading heroes ...");
                 // Each count is a single byte, so a campaign holds at most 255 heroes, start
@@ -121,14 +121,14 @@ namespace PoRoBaDLLPC
                 }
 
                 Console.WriteLine("reading last two bytes ...");
-                // The boolean between team and charakterLeft is read only to advance the stream;
+                // The boolean between singlePlayerTeam and mapsCount is read only to advance the stream;
                 // its value is discarded.
-                byte team = reader.ReadByte();
+                byte singlePlayerTeam = reader.ReadByte();
                 reader.ReadBoolean();
-                byte charakterLeft = reader.ReadByte();	
+                byte mapsCount = reader.ReadByte();	
                 
                 Console.WriteLine("constructing campaign ...");
-                return new Campaign(name, longName, briefing, heroes, startActions, startTeam, team, charakterLeft);
+                return new Campaign(name, inBriefing, deBriefing, heroes, startActions, startTeam, singlePlayerTeam, mapsCount);
             } catch (Exception e) {
                 Console.WriteLine("CampaignLoader: Bad things while loading happened:");
                 e.ToString();
@@ -308,34 +308,34 @@ namespace PoRoBaDLLPC
         private static Objective[] loadObjectives(BinaryReader reader) {
             byte type, length = reader.ReadByte();
             Objective[] o = new Objective[length];
-            String name, description;
+            String description, finishedMessage;
             Reward reward;
-            bool optional, testFinished;
+            bool sufficient, hidden;
 
             for (int i = 0; i < length; i++) {
                 type = reader.ReadByte();
-                name = reader.ReadString();
                 description = reader.ReadString();
+                finishedMessage = reader.ReadString();
                 reward = loadReward(reader);
-                optional = reader.ReadBoolean();
-                testFinished = reader.ReadBoolean();
+                sufficient = reader.ReadBoolean();
+                hidden = reader.ReadBoolean();
                 // An unknown type reads no extra bytes and leaves that array entry null.
                 switch (type) {
                     case 0:
                         // The two Int16 reads are evaluated left to right, so the first value is x
                         // and the second y.
-                        o[i] = new CharakterObjective(name, description, reward, new Coordinate(reader.ReadInt16(), reader.ReadInt16()), optional, testFinished);
+                        o[i] = new CharakterObjective(description, finishedMessage, reward, new Coordinate(reader.ReadInt16(), reader.ReadInt16()), sufficient, hidden);
                         break;
                     case 1:
-                        o[i] = new KillTeamObjective(name, description, reward, reader.ReadByte(), optional, testFinished);
+                        o[i] = new KillTeamObjective(description, finishedMessage, reward, reader.ReadByte(), sufficient, hidden);
                         break;
                     case 2:
                         // Coordinate comes before the byte, so the stream order is x, y, then the
                         // extra byte.
-                        o[i] = new TileObjective(name, description, reward, new Coordinate(reader.ReadInt16(), reader.ReadInt16()), reader.ReadByte(), optional, testFinished);
+                        o[i] = new TileObjective(description, finishedMessage, reward, new Coordinate(reader.ReadInt16(), reader.ReadInt16()), reader.ReadByte(), sufficient, hidden);
                         break;
                     case 3:
-                        o[i] = new TimeObjective(name, description, reward, reader.ReadInt32(), optional, testFinished);
+                        o[i] = new TimeObjective(description, finishedMessage, reward, reader.ReadInt32(), sufficient, hidden);
                         break;
                 }
             }
@@ -345,32 +345,32 @@ namespace PoRoBaDLLPC
         
         
         /// <summary>
-        /// Order is name, team, six short stats, six floats, walkCost, attackMod, two actions, four
+        /// Order is name, seeRange, six short stats, six floats, hpRegRate, spRegRate, two actions, four
         /// tile picture ids and one detail picture id.
         /// </summary>
         private static Charakter loadCharakter(BinaryReader reader) {
             String name = reader.ReadString();
-            byte team = reader.ReadByte();
+            byte seeRange = reader.ReadByte();
 
-            short life = reader.ReadInt16();
-            short maxLife = reader.ReadInt16();
-            short moves = reader.ReadInt16();
-            short maxMoves = reader.ReadInt16();
-            short range = reader.ReadInt16();
-            short maxRange = reader.ReadInt16();
-            float[] p = new float[6];
-            p[0] = reader.ReadSingle();
-            p[1] = reader.ReadSingle();
-            p[2] = reader.ReadSingle();
-            p[3] = reader.ReadSingle();
-            p[4] = reader.ReadSingle();
-            p[5] = reader.ReadSingle();
+            short maxHP = reader.ReadInt16();
+            short speed = reader.ReadInt16();
+            short maxActionPoints = reader.ReadInt16();
+            short maxSpecialPoints = reader.ReadInt16();
+            short evasionPoints = reader.ReadInt16();
+            short basicArmor = reader.ReadInt16();
+            float[] attackTypeModifier = new float[6];
+            attackTypeModifier[0] = reader.ReadSingle();
+            attackTypeModifier[1] = reader.ReadSingle();
+            attackTypeModifier[2] = reader.ReadSingle();
+            attackTypeModifier[3] = reader.ReadSingle();
+            attackTypeModifier[4] = reader.ReadSingle();
+            attackTypeModifier[5] = reader.ReadSingle();
 
-            float walkCost = reader.ReadSingle();
-            float attackMod = reader.ReadSingle();
+            float hpRegRate = reader.ReadSingle();
+            float spRegRate = reader.ReadSingle();
             
-            Action movement = loadAction(reader);
-            Action attack = loadAction(reader);
+            Action action1 = loadAction(reader);
+            Action action2 = loadAction(reader);
 
             Bitmap[] pics = new Bitmap[4];
             for (int i = 0; i < 4; i++)
@@ -378,7 +378,7 @@ namespace PoRoBaDLLPC
             
             Bitmap detailPic = DataExtractor.getDetailPic(reader.ReadInt16());
 
-            return new Charakter(name, team, life, maxLife, moves, maxMoves, range, maxRange, p, walkCost, attackMod, movement, attack, pics, detailPic);
+            return new Charakter(name, seeRange, maxHP, speed, maxActionPoints, maxSpecialPoints, evasionPoints, basicArmor, attackTypeModifier, hpRegRate, spRegRate, action1, action2, pics, detailPic);
         }
 
         /// <summary>
@@ -395,11 +395,11 @@ namespace PoRoBaDLLPC
         }
         
         /// <summary>
-        /// Layout: type byte, count byte with that many characters, then count byte with that many
+        /// Layout: talentPoints byte, count byte with that many characters, then count byte with that many
         /// actions.
         /// </summary>
         private static Reward loadReward(BinaryReader reader) {
-             byte rType = reader.ReadByte();
+             byte talentPoints = reader.ReadByte();
              int length = reader.ReadByte();
              Charakter []extraTeam = new Charakter[length];
              for (int i = 0; i < length; i++)
@@ -409,7 +409,7 @@ namespace PoRoBaDLLPC
              Action []actions = new Action[length];
              for (int i = 0; i < length; i++)
                  actions[i] = loadAction(reader);
-             return new Reward(rType, extraTeam, actions);
+             return new Reward(talentPoints, extraTeam, actions);
         }
 
     }
