@@ -81,27 +81,27 @@ namespace PoRoBaDLLPC
                 tilePixCount=reader.ReadInt16();
                 detailPixCount=reader.ReadInt16();
                 Bitmap pic;
-                int i, i2;
+                int x, y;
                 for (int z=0; z<tilePixCount; z++)
                 {
                     pic=new Bitmap(Constants.TILE_PIXELS_H, Constants.TILE_PIXELS_V);
-                    for (i2=0; i2<Constants.TILE_PIXELS_V; i2++)//every Pixellines
-                        for (i=0; i<Constants.TILE_PIXELS_H; i++)//every Pixel of line
+                    for (y=0; y<Constants.TILE_PIXELS_V; y++)//every Pixellines
+                        for (x=0; x<Constants.TILE_PIXELS_H; x++)//every Pixel of line
                         {
                             int tPix=reader.ReadInt32();
                             // Only this exact value becomes transparent; every other Int32 is read
                             // as ARGB, alpha included.
-                            if (tPix==0xFF00FF) pic.SetPixel(i, i2, Color.Transparent);
-                            else pic.SetPixel(i, i2, Color.FromArgb(tPix));
+                            if (tPix==0xFF00FF) pic.SetPixel(x, y, Color.Transparent);
+                            else pic.SetPixel(x, y, Color.FromArgb(tPix));
                         }
                     tilePix.Add(pic);
                 }
                 for (int z=0; z<detailPixCount; z++)
                 {
                     pic=new Bitmap(Constants.DETAIL_PIXELS_H, Constants.DETAIL_PIXELS_V);
-                    for (i2=0; i2<Constants.DETAIL_PIXELS_V; i2++)//every Pixellines
-                        for (i=0; i<Constants.DETAIL_PIXELS_H; i++)//every Pixel of line
-                            pic.SetPixel(i, i2, Color.FromArgb(reader.ReadInt32()));
+                    for (y=0; y<Constants.DETAIL_PIXELS_V; y++)//every Pixellines
+                        for (x=0; x<Constants.DETAIL_PIXELS_H; x++)//every Pixel of line
+                            pic.SetPixel(x, y, Color.FromArgb(reader.ReadInt32()));
                     detailPix.Add(pic);
                 }
                 if (reader!=null) reader.Close();
