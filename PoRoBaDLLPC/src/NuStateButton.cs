@@ -78,7 +78,7 @@ namespace PoRoBaDLLPC
 			if(pic != null)
 				draw.DrawImage(pic[getPicNum()], 0, 0);
 			else
-				draw.FillRectangle((Brush)br, 0, 0, Width, Height);
+				draw.FillRectangle(br, 0, 0, Width, Height);
 			if(Text != "")
 				draw.DrawString(Text, Constants.ButtonFont, Constants.ButtonFontBrush, new RectangleF(4, 2, Width, Height));
 			draw.Dispose();

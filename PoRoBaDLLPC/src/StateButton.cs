@@ -116,7 +116,7 @@ namespace PoRoBaDLLPC
 
                     // Centres text roughly by length: each character under nine shifts it 2 pixels
                     // right, e.g. "Move" starts at leftSpace + 10.
-                    pevent.Graphics.DrawString(Text, font, MyBrushes.White, (float)(leftSpace + (9 - Text.Length) * 2), fromTop);
+                    pevent.Graphics.DrawString(Text, font, MyBrushes.White, leftSpace + (9 - Text.Length) * 2, fromTop);
                 }
                 
             }
