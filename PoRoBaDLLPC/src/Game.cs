@@ -38,7 +38,7 @@ namespace PoRoBaDLLPC
             worldTime=1;
         }
 
-        NuPainter p;
+        NuPainter nuPainter;
 
         /// <summary>
         /// start the game to play - this is the working loop for complete game
