@@ -1725,7 +1725,7 @@ namespace MiviTro {
 				}
 			}
 			Image old = mapOverview.Image;
-			mapOverview.Image = (Image) image;
+			mapOverview.Image = image;
 			if(old != null) {
 				old.Dispose();
 			}
