@@ -1466,12 +1466,12 @@ namespace MiviTro {
 			} else if(rbSmallBlock.Checked){
 				res = new CoordinateSaver[9];
 				int i = 0;
-				// Here bx runs over rows and by over columns, so the 3x3 block is listed row by
+				// Here by runs over rows and bx over columns, so the 3x3 block is listed row by
 				// row around x,y. Coordinates outside the map are kept and filtered later by
 				// coordinateIsValid.
-				for(int bx = y-1; bx < y+2; bx++) {
-					for(int by = x-1; by < x+2; by++) {
-						res[i] = new CoordinateSaver((short)by, (short)bx);
+				for(int by = y-1; by < y+2; by++) {
+					for(int bx = x-1; bx < x+2; bx++) {
+						res[i] = new CoordinateSaver((short)bx, (short)by);
 						i++;
 					}
 				}
@@ -1479,9 +1479,9 @@ namespace MiviTro {
 				res = new CoordinateSaver[25];
 				int i = 0;
 				// The 5x5 block is centred on x,y and is also listed row by row.
-				for(int bx = y-2; bx < y+3; bx++) {
-					for(int by = x-2; by < x+3; by++) {
-						res[i] = new CoordinateSaver((short)by, (short)bx);
+				for(int by = y-2; by < y+3; by++) {
+					for(int bx = x-2; bx < x+3; bx++) {
+						res[i] = new CoordinateSaver((short)bx, (short)by);
 						i++;
 					}
 				}
