@@ -852,15 +852,15 @@ namespace MiviTro
 			// Index is -1 when the list is empty, yet the background is still drawn first.
 			if (e.Index<0)
 				return;
-			GAPIimageSaver is2= (GAPIimageSaver)(((ListBox)sender).Items[e.Index]);
-			Bitmap copy= new Bitmap(is2.getBitmap());
+			GAPIimageSaver image= (GAPIimageSaver)(((ListBox)sender).Items[e.Index]);
+			Bitmap copy= new Bitmap(image.getBitmap());
 			e.Graphics.DrawImage(
 				copy,
 				e.Bounds.X, e.Bounds.Y,
 				24, 24);
 			copy.Dispose();
 			e.Graphics.DrawString(
-				Path.GetFileName(Path.GetFileName(is2.PicPaths[0])),
+				Path.GetFileName(Path.GetFileName(image.PicPaths[0])),
 				e.Font,
 				Brushes.Black,
 				new Rectangle(new Point(e.Bounds.X+27, e.Bounds.Y), e.Bounds.Size));
