@@ -199,7 +199,7 @@ namespace PoRoBaDLLPC
 							damageValue = victim.getArmor(attackType) + map.getTileType(hitCoords[i]).effectModifier;
 
 							//sets direction that the victim faces
-							victimDirection = (sbyte)(byte)victim.getDirection();
+							victimDirection = (sbyte)victim.getDirection();
 							//sets direction 
 							hitDirection = source.directionTo(hitCoords[i]);
 							// The directions are numbered up=0, right=1, down=2, left=3. When

@@ -327,7 +327,7 @@ namespace PoRoBaDLLPC{
 					}
 				} if(newY < dragCharDirStartY - 5){
 					dragging = draggingType.CharDirection;
-					if((byte)activeCharakter.getDirection() != (byte)Charakter.CharDirection.up){
+					if(activeCharakter.getDirection() != Charakter.CharDirection.up){
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.up);
 					}
@@ -360,7 +360,7 @@ namespace PoRoBaDLLPC{
 					if(e.Y < 240){
 						detail.setX(e.X / Constants.TILE_PIXELS_H + uL.getX());
 						detail.setY(e.Y / Constants.TILE_PIXELS_V + uL.getY());
-						if((byte)btnState == (byte)BtnState.move){
+						if(btnState == BtnState.move){
 							if(map.getTile(detail).charakter == null && isValidMove(detail)){
 								game.moveMe(activeCharakter, detail);
 								if(activeCharakter.getActionPoints() > 0)
@@ -372,7 +372,7 @@ namespace PoRoBaDLLPC{
 							// resets to the first stage.
 							if(isValidActionTarget(detail, 0))
 								if(actionState == 1){
-									actionConfirm = (Coordinate)detail.clone();
+									actionConfirm = detail.clone();
 									glowTargetArea = activeCharakter.getAction(0).getHitCoords(activeCharakter.getPosition(), detail);
 									actionState = 2;
 								}else if(detail.equals(actionConfirm)){
@@ -388,7 +388,7 @@ namespace PoRoBaDLLPC{
 							if(isValidActionTarget(detail, 1))
 								if(actionState == 1){
 									glowTargetArea = activeCharakter.getAction(1).getHitCoords(activeCharakter.getPosition(), detail);
-									actionConfirm = (Coordinate)detail.clone();
+									actionConfirm = detail.clone();
 									actionState = 2;
 								}else if(detail.equals(actionConfirm)){
 									//ausfuehren

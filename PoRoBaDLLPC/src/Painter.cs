@@ -141,7 +141,7 @@ namespace PoRoBaDLLPC
 					{
 						if(map.getSeen(tmpX, tmpY, activeCharakter.getTeam()))
 						{
-							gOff.DrawImage((Image)map.getTilePic(tmpX, tmpY), x*Constants.TILE_PIXELS_H, y*Constants.TILE_PIXELS_V);
+							gOff.DrawImage(map.getTilePic(tmpX, tmpY), x*Constants.TILE_PIXELS_H, y*Constants.TILE_PIXELS_V);
 							tempCharakter = map.getCharakterAt(tmpX, tmpY);
 							if(tempCharakter != null) 
 							{
@@ -158,7 +158,7 @@ namespace PoRoBaDLLPC
 						}
 						else
 						{
-							gOff.DrawImage((Image)map.getTilePic(tmpX, tmpY), x*Constants.TILE_PIXELS_H, y*Constants.TILE_PIXELS_V);
+							gOff.DrawImage(map.getTilePic(tmpX, tmpY), x*Constants.TILE_PIXELS_H, y*Constants.TILE_PIXELS_V);
 							tempGraObj = map.getGraphicObject(uL.getX()+x, uL.getY()+y);
 							if(tempGraObj != null) 
 							{
@@ -239,14 +239,14 @@ namespace PoRoBaDLLPC
 			if(tempCharakter != null)
 			{
 				// The fixed position 70,278 lies in the overview strip below the map area.
-				gOff.DrawImage((Image)tempCharakter.getPic(), 70, 278);
+				gOff.DrawImage(tempCharakter.getPic(), 70, 278);
 			}
 			else
 			{
 				tempGraObj = map.getGraphicObject(detail);
 				if(tempGraObj != null)
 				{
-					gOff.DrawImage((Image)tempGraObj.getPic(), 70, 278);
+					gOff.DrawImage(tempGraObj.getPic(), 70, 278);
 				}
 			}
 
@@ -256,7 +256,7 @@ namespace PoRoBaDLLPC
 			// copied frame.
 			this.sBtnMenu.setBackPic(offScreenPic);
 			gOn = this.CreateGraphics();
-			gOn.DrawImage((Image)offScreenPic, 0, 0);
+			gOn.DrawImage(offScreenPic, 0, 0);
 			sBtnMenu.rePaint();
 
 			// The render time is drawn directly on screen and so is not part of offScreenPic.
@@ -469,7 +469,7 @@ namespace PoRoBaDLLPC
 				if(y < this.dragCharDirStartY-5)
 				{
 					this.dragging = draggingType.CharDirection;
-					if((byte)(activeCharakter.getDirection()) != (byte)(Charakter.CharDirection.up))
+					if(activeCharakter.getDirection() != Charakter.CharDirection.up)
 					{
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.up);
@@ -689,12 +689,12 @@ namespace PoRoBaDLLPC
 		// Die folgenden funktionen malen eigentlich nur einen Kartenausschnitt in ein Graphics Object, das von der gemalten Animation verwendet wird
 		private void rePaintTile(int x, int y, Graphics g)
 		{
-			g.DrawImage((Image)map.getTilePic(x, y), (x-uL.getX())*Constants.TILE_PIXELS_H, (y-uL.getY())*Constants.TILE_PIXELS_V);
+			g.DrawImage(map.getTilePic(x, y), (x-uL.getX())*Constants.TILE_PIXELS_H, (y-uL.getY())*Constants.TILE_PIXELS_V);
 		}
 
 		private void paintCharTo(Charakter who, Charakter.CharDirection picNumber, int x, int y, Graphics g)
 		{
-			g.DrawImage((Image)(activeCharakter.getPic(picNumber)), (x-uL.getX())*Constants.TILE_PIXELS_H, (y-uL.getY())*Constants.TILE_PIXELS_V);
+			g.DrawImage(activeCharakter.getPic(picNumber), (x-uL.getX())*Constants.TILE_PIXELS_H, (y-uL.getY())*Constants.TILE_PIXELS_V);
 		}
 
 		public void showAction(ActionResultReporter results)
