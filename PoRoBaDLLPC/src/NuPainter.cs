@@ -17,7 +17,7 @@ namespace PoRoBaDLLPC{
 		Coordinate uL;
 		Coordinate detail;
 		private enum draggingType : byte{none, CharDirection, InitializeDragging, MapDragging, InitializeCharDragging};
-		draggingType dragging = 0;
+		draggingType dragging = draggingType.none;
 		Coordinate dragStartULeft;
 		Coordinate mouseDown;
 		int dragCharDirStartX = 0;
@@ -47,7 +47,7 @@ namespace PoRoBaDLLPC{
 			Bitmap line = new Bitmap(240, 240);
 			Graphics lineGraph = Graphics.FromImage(line);
 			using (Pen pen = new Pen(Color.Red)) lineGraph.DrawLine(pen, 0, 0, 240, 240);
-			Bitmap row = new Bitmap(240, 20);
+			Bitmap row = new Bitmap(240, Constants.TILE_PIXELS_V);
 
 			ushort pixel;
 			int r, g, b;
