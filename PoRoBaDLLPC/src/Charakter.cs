@@ -196,18 +196,18 @@ namespace PoRoBaDLLPC
 			int apCost1 = actions[1].getApCost();
 			// Bit 1 means action 0 is affordable and bit 2 means action 1 is affordable, so values
 			// range from 0 to 3 per target.
-			byte[] temp = new byte[legalTargets.Count]; //2 flags for two actions (not allowed/not gameless/ok)
+			byte[] actionFlags = new byte[legalTargets.Count]; //2 flags for two actions (not allowed/not gameless/ok)
 			for(int i=0; i<legalTargets.Count; i++)
 			{
-				temp[i] = 0; //0 - all actions are not allowed (cannot execute)
+				actionFlags[i] = 0; //0 - all actions are not allowed (cannot execute)
 				//flagged 1 if action 0 can be executed
 				if((int)restAps[i] >= apCost0)
-					temp[i]++;
+					actionFlags[i]++;
 				//flaggen 2 if action 1 can be executed
 				if((int)restAps[i] >= apCost1)
-					temp[i] += 2;
+					actionFlags[i] += 2;
 			}
-			output[1] = new ArrayList(temp);
+			output[1] = new ArrayList(actionFlags);
 			return output;
 		}
 		/// <summary>

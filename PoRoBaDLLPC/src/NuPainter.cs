@@ -98,12 +98,12 @@ namespace PoRoBaDLLPC{
 		/// </summary>
 		private ushort[][] getTileRow(int x, int row, byte team)
 		{
-			GraphicObject n;
+			GraphicObject graObj;
 			Charakter temp;
 			ushort[][] retVal = new ushort[Constants.DISPLAYED_TILES_H][];
 
 			for (int i = 0; i < Constants.DISPLAYED_TILES_H; i++){
-				n = map.getGraphicObject(x + i, row);
+				graObj = map.getGraphicObject(x + i, row);
 				// A unit takes priority over an object on the same tile, since only one overlay is
 				// drawn.
 				if(map.getSeen(x + i, row, team)){
@@ -112,14 +112,14 @@ namespace PoRoBaDLLPC{
 							map.getTilePic(x + i, row),
 							temp.getPic(temp.getDirection()),
 							true);
-					else if(n != null)
-						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), n.getPic(), true);
+					else if(graObj != null)
+						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), graObj.getPic(), true);
 					else
 						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row));
 				}else if(!map.getVisited(x + i, row, team))
 					retVal[i] = blackTile;
-				else if(n != null)
-					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), n.getPic(), true);
+				else if(graObj != null)
+					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), graObj.getPic(), true);
 				else
 					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row));
 			}

@@ -111,7 +111,7 @@ namespace PoRoBaDLLPC
 			update();
 		}
 
-		public void setActionState(byte i) { actionState = i; }
+		public void setActionState(byte state) { actionState = state; }
 
 		/// <summary>
 		/// Redraws the whole visible section into offScreenPic and then copies it to the screen in
