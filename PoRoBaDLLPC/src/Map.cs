@@ -167,8 +167,7 @@ namespace PoRoBaDLLPC
 
 
         public bool getVisited(int x, int y, byte team) {
-            bool retVal = tiles[x, y].visited[team];
-            return retVal;
+            return tiles[x, y].visited[team];
         }
         
         /// <summary>
