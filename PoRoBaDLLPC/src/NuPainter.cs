@@ -17,7 +17,7 @@ namespace PoRoBaDLLPC{
 		Coordinate uL;
 		Coordinate detail;
 		private enum draggingType : byte{none, CharDirection, InitializeDragging, MapDragging, InitializeCharDragging};
-		draggingType dragging = 0;
+		draggingType dragging = draggingType.none;
 		Coordinate dragStartULeft;
 		Coordinate mouseDown;
 		int dragCharDirStartX = 0;
@@ -47,7 +47,7 @@ namespace PoRoBaDLLPC{
 			Bitmap line = new Bitmap(240, 240);
 			Graphics lineGraph = Graphics.FromImage(line);
 			using (Pen pen = new Pen(Color.Red)) lineGraph.DrawLine(pen, 0, 0, 240, 240);
-			Bitmap row = new Bitmap(240, 20);
+			Bitmap row = new Bitmap(240, Constants.TILE_PIXELS_V);
 
 			ushort pixel;
 			int r, g, b;
@@ -98,12 +98,12 @@ namespace PoRoBaDLLPC{
 		/// </summary>
 		private ushort[][] getTileRow(int x, int row, byte team)
 		{
-			GraphicObject n;
+			GraphicObject graObj;
 			Charakter temp;
 			ushort[][] retVal = new ushort[Constants.DISPLAYED_TILES_H][];
 
 			for (int i = 0; i < Constants.DISPLAYED_TILES_H; i++){
-				n = map.getGraphicObject(x + i, row);
+				graObj = map.getGraphicObject(x + i, row);
 				// A unit takes priority over an object on the same tile, since only one overlay is
 				// drawn.
 				if(map.getSeen(x + i, row, team)){
@@ -112,14 +112,14 @@ namespace PoRoBaDLLPC{
 							map.getTilePic(x + i, row),
 							temp.getPic(temp.getDirection()),
 							true);
-					else if(n != null)
-						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), n.getPic(), true);
+					else if(graObj != null)
+						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), graObj.getPic(), true);
 					else
 						retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row));
 				}else if(!map.getVisited(x + i, row, team))
 					retVal[i] = blackTile;
-				else if(n != null)
-					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), n.getPic(), true);
+				else if(graObj != null)
+					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row), graObj.getPic(), true);
 				else
 					retVal[i] = convertPicToUShortArr(map.getTilePic(x + i, row));
 			}
@@ -327,7 +327,7 @@ namespace PoRoBaDLLPC{
 					}
 				} if(newY < dragCharDirStartY - 5){
 					dragging = draggingType.CharDirection;
-					if((byte)activeCharakter.getDirection() != (byte)Charakter.CharDirection.up){
+					if(activeCharakter.getDirection() != Charakter.CharDirection.up){
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.none);
 						paintDirection(activeCharakter.getPosition(), (byte)Charakter.CharDirection.up);
 					}
@@ -360,7 +360,7 @@ namespace PoRoBaDLLPC{
 					if(e.Y < 240){
 						detail.setX(e.X / Constants.TILE_PIXELS_H + uL.getX());
 						detail.setY(e.Y / Constants.TILE_PIXELS_V + uL.getY());
-						if((byte)btnState == (byte)BtnState.move){
+						if(btnState == BtnState.move){
 							if(map.getTile(detail).charakter == null && isValidMove(detail)){
 								game.moveMe(activeCharakter, detail);
 								if(activeCharakter.getActionPoints() > 0)
@@ -372,7 +372,7 @@ namespace PoRoBaDLLPC{
 							// resets to the first stage.
 							if(isValidActionTarget(detail, 0))
 								if(actionState == 1){
-									actionConfirm = (Coordinate)detail.clone();
+									actionConfirm = detail.clone();
 									glowTargetArea = activeCharakter.getAction(0).getHitCoords(activeCharakter.getPosition(), detail);
 									actionState = 2;
 								}else if(detail.equals(actionConfirm)){
@@ -388,7 +388,7 @@ namespace PoRoBaDLLPC{
 							if(isValidActionTarget(detail, 1))
 								if(actionState == 1){
 									glowTargetArea = activeCharakter.getAction(1).getHitCoords(activeCharakter.getPosition(), detail);
-									actionConfirm = (Coordinate)detail.clone();
+									actionConfirm = detail.clone();
 									actionState = 2;
 								}else if(detail.equals(actionConfirm)){
 									//ausfuehren
