@@ -91,11 +91,11 @@ namespace MiviTro {
 				// Columns exclude the scroll bar, and rows exclude the button strip only when the
 				// buttons are shown. For example, 336 pixels wide with 32-pixel tiles gives
 				// (336-16)/32 = 10 columns.
-				this.xTiles = (width - SCROLLBAR_WIDTH) / (int)Constants.TILE_SIZE;
-				this.yTiles = (height - BUTTON_HEIGHT) / (int)Constants.TILE_SIZE;
+				this.xTiles = (width - SCROLLBAR_WIDTH) / Constants.TILE_SIZE;
+				this.yTiles = (height - BUTTON_HEIGHT) / Constants.TILE_SIZE;
 			} else {
-				this.xTiles = (width - SCROLLBAR_WIDTH) / (int)Constants.TILE_SIZE;
-				this.yTiles = (height) / (int)Constants.TILE_SIZE;
+				this.xTiles = (width - SCROLLBAR_WIDTH) / Constants.TILE_SIZE;
+				this.yTiles = (height) / Constants.TILE_SIZE;
 			}
 
 
@@ -221,10 +221,10 @@ namespace MiviTro {
 
 					g.DrawImage(
 						((GAPIimageSaver)images[coordinateToIndex(xt,yt)]).getBitmap(),
-						xt*(int)Constants.TILE_SIZE,
-						yt*(int)Constants.TILE_SIZE,
-						(int)Constants.TILE_SIZE,
-						(int)Constants.TILE_SIZE
+						xt*Constants.TILE_SIZE,
+						yt*Constants.TILE_SIZE,
+						Constants.TILE_SIZE,
+						Constants.TILE_SIZE
 					);
 
 				}
@@ -239,10 +239,10 @@ namespace MiviTro {
 
 				g.DrawRectangle(
 					Pens.Yellow,
-					selected.x*(int)Constants.TILE_SIZE,
-					(selected.y - scrollBar.Value)*(int)Constants.TILE_SIZE,
-					(int)Constants.TILE_SIZE - 1,
-					(int)Constants.TILE_SIZE - 1
+					selected.x*Constants.TILE_SIZE,
+					(selected.y - scrollBar.Value)*Constants.TILE_SIZE,
+					Constants.TILE_SIZE - 1,
+					Constants.TILE_SIZE - 1
 				);
 
 
@@ -340,8 +340,8 @@ namespace MiviTro {
 		//PIX-SELECTION-LISTENER
 		private void TilePicShower_MouseDown(object sender, MouseEventArgs e) {
 
-			int x = e.X / (int)Constants.TILE_SIZE;
-			int y = e.Y / (int)Constants.TILE_SIZE;
+			int x = e.X / Constants.TILE_SIZE;
+			int y = e.Y / Constants.TILE_SIZE;
 
 			if(coordinateToIndex(x, y) >= images.Count) {
 				return;
@@ -360,25 +360,25 @@ namespace MiviTro {
 			for(int i = 0; i < image.PicPaths.Length; i++) {
 
 				g.FillRectangle(Brushes.White,
-					x*(int)Constants.TILE_SIZE,
-					y*(int)Constants.TILE_SIZE,
-					(int)Constants.TILE_SIZE,
-					(int)Constants.TILE_SIZE
+					x*Constants.TILE_SIZE,
+					y*Constants.TILE_SIZE,
+					Constants.TILE_SIZE,
+					Constants.TILE_SIZE
 				);
 
 				//paint animated pix-surface
 				g.DrawImage(
 					image.getBitmap(),
-					x*(int)Constants.TILE_SIZE,
-					y*(int)Constants.TILE_SIZE,
-					(int)Constants.TILE_SIZE,
-					(int)Constants.TILE_SIZE
+					x*Constants.TILE_SIZE,
+					y*Constants.TILE_SIZE,
+					Constants.TILE_SIZE,
+					Constants.TILE_SIZE
 				);
 
 
 				image.update();
 
-				Thread.Sleep((int)Constants.ANIMATION_DELAY);
+				Thread.Sleep(Constants.ANIMATION_DELAY);
 			}
 
 			g.Dispose();
@@ -442,7 +442,7 @@ namespace MiviTro {
 
 			imageCreator.reset();
 			// New images are locked to exactly one tile.
-			imageCreator.lockOnSize((int)Constants.TILE_SIZE, (int)Constants.TILE_SIZE);
+			imageCreator.lockOnSize(Constants.TILE_SIZE, Constants.TILE_SIZE);
 
 			if(imageCreator.ShowDialog() == DialogResult.OK) {
 
