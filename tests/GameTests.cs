@@ -76,7 +76,8 @@ public class GameTests
         play(game.start, () => (Painter)field(game, "painter"), steps);
     }
 
-    // Runs start (a game's turn loop) in a shown form; a WinForms timer does one step per tick inside the turn loop.
+    // Runs start (a game's turn loop) in a shown form; a WinForms timer does one step per tick inside the turn loop,
+    // while a turn waits for the player (a tick that comes after a turn ended, before the next began, waits).
     internal static void play(System.Action start, Func<Painter> painter, params Action<Painter>[] steps)
     {
         int next = 0;
@@ -85,6 +86,8 @@ public class GameTests
         timer.Interval = 50;
         timer.Tick += delegate {
             Painter p = painter();
+            if (p.finished)
+                return;
             try {
                 if (next == steps.Length)
                     throw new Exception("the game still runs after the last step");
